@@ -1,4 +1,3 @@
-using DataConversionOutput;
 using System;
 using System.Reflection;
 using System.ComponentModel;
@@ -15,7 +14,7 @@ namespace PRINOTRA
         Panel panel;
         public BoilerBank BB;
 		OutputForm Out1;
-		public DataConversionOutput.DataConversionOutput dco;
+		public DataConversionOutput dco;
         public InputData Input;
         public System.ComponentModel.IContainer components = null;
         // For Boiler Bank
@@ -97,7 +96,7 @@ namespace PRINOTRA
         int p = 0; int q = 0;
         int wl = 100; int wt = 60; int d = 15;
         // Constructor with Input Parameter
-        public BoilerBankDataForm(OutputForm Out1, BoilerBank BB, DataConversionOutput.DataConversionOutput dco, InputData Input)
+        public BoilerBankDataForm(OutputForm Out1, BoilerBank BB, DataConversionOutput dco, InputData Input)
         {
             this.Out1 = Out1;
             this.BB = BB;
@@ -152,7 +151,7 @@ namespace PRINOTRA
         // Redesign Button Clicked
         private void BtRedesign_Clicked(object obj, EventArgs e)
         {
-            DataConversionRedesign.DataConversionRedesign drd = new DataConversionRedesign.DataConversionRedesign(Out1, this, BB, Input);
+            DataConversionRedesign drd = new DataConversionRedesign(Out1, this, BB, Input);
             Out1.Redesign();
             Close();
         }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Reflection;
-using HeatLoad;
 using System.Resources;
 
 namespace PRINOTRA

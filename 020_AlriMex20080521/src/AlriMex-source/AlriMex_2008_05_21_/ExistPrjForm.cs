@@ -1,17 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Furnace;
-using BoilerBank;
-using Economiser;
-using AirHeater;
-using InputData;
-using HeatLoad;
-using ReadOutputData;
-using OutputForm;
-using HeatTransfer;
-using Gas;
-using Steam;
-using Water;
 
 
 namespace PRINOTRA
@@ -22,17 +10,17 @@ namespace PRINOTRA
 
 	public class ExistPrjForm 
 	{
-		private ZenriTia.Furnace Furn;
-		private ZenriTia.BoilerBank BB;
-		private ZenriTia.Economiser Econ;
-		private ZenriTia.AirHeater AH;
-		private ZenriTia.InputData Input;
+		private Furnace Furn;
+		private BoilerBank BB;
+		private Economiser Econ;
+		private AirHeater AH;
+		private InputData Input;
 		private ZenriTia.Combustion Comb;
 		private ZenriTia.HeatLoad HL;
 		private ZenriTia.Steam Stm;
 		private ZenriTia.Water Wat;
 		private ReadOutputData OutputData;
-		private OutputForm.OutputForm Out1;
+		private OutputForm Out1;
 		private string SelectedFile;
 		private int GasDen;
 		public bool ProjectOpened=true;
@@ -81,7 +69,7 @@ namespace PRINOTRA
 			
 			Initialize();
 			
-			Out1 = new OutputForm.OutputForm(Input, Furn, BB, Econ, AH, HL, Comb);
+			Out1 = new OutputForm(Input, Furn, BB, Econ, AH, HL, Comb);
 			
 			Out1.OpenProjectFileName =SelectedFile;
             
@@ -92,7 +80,7 @@ namespace PRINOTRA
 		{
 			bool a = false;
 			System.Console.WriteLine("************ Initialize*****************");
-            Input = new ZenriTia.InputData();
+            Input = new InputData();
 			Input.Title = OutputData.Title;
 			Input.Units = OutputData.Units;
 			Input.FuelType = OutputData.FuelType;
@@ -164,16 +152,16 @@ namespace PRINOTRA
 
 			
 			ZenriTia.Gas GasIn = new ZenriTia.Gas(Comb);
-			Furn = new ZenriTia.Furnace(HL, GasIn, Comb, Input);
-			BB = new ZenriTia.BoilerBank(Furn, HL, GasIn, Comb, HT, Input, Stm);
+			Furn = new Furnace(HL, GasIn, Comb, Input);
+			BB = new BoilerBank(Furn, HL, GasIn, Comb, HT, Input, Stm);
 			if (Input.HeatRecovery.ToUpper().Trim() == "ECONOMISER")
-				Econ = new ZenriTia.Economiser(HL, Input, BB, GasIn, HT, Comb, Wat);
+				Econ = new Economiser(HL, Input, BB, GasIn, HT, Comb, Wat);
 			else if (Input.HeatRecovery.ToUpper().Trim() == "AIRHEATER")
-				AH = new ZenriTia.AirHeater(HL, Input, BB, GasIn, HT, Comb);
+				AH = new AirHeater(HL, Input, BB, GasIn, HT, Comb);
 			else if (Input.HeatRecovery.ToUpper().Trim() == "BOTH")
 			{
-				Econ = new ZenriTia.Economiser(HL, Input, BB, GasIn, HT, Comb, Wat);
-				AH = new ZenriTia.AirHeater(HL, Input, Econ, GasIn, HT, Comb);
+				Econ = new Economiser(HL, Input, BB, GasIn, HT, Comb, Wat);
+				AH = new AirHeater(HL, Input, Econ, GasIn, HT, Comb);
 			}
 			System.Console.WriteLine("117");
 

@@ -4,12 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
-using OutputForm;
-using DataConversionOutput;
-using DataConversionRedesign;
-using InputData;
-using Economiser;
-using GetToolTipsEcon;
 
 namespace PRINOTRA
 {
@@ -18,10 +12,10 @@ namespace PRINOTRA
         private Panel panel;
 
         
-        public Economiser.Economiser Econ;
-        private OutputForm.OutputForm Out1;
-        public DataConversionOutput.DataConversionOutput dco;
-        public InputData.InputData Input;
+        public Economiser Econ;
+        private OutputForm Out1;
+        public DataConversionOutput dco;
+        public InputData Input;
         public IContainer components;
         
         public Label LblGasInletTemp;
@@ -105,10 +99,10 @@ namespace PRINOTRA
         
         private System.Drawing.Image ECImg;
 
-        public EconomiserDataForm(OutputForm.OutputForm Out1,
-                                    Economiser.Economiser Econ, 
-                                    DataConversionOutput.DataConversionOutput dco,
-                                  InputData.InputData Input)
+        public EconomiserDataForm(OutputForm Out1,
+                                    Economiser Econ, 
+                                    DataConversionOutput dco,
+                                  InputData Input)
         {
             this.Out1 = Out1;
             this.Econ = Econ;
@@ -148,7 +142,7 @@ namespace PRINOTRA
             GetECImage();
 
             //To display Tool Tips when the mouse pointer moves over the textboxes and buttons
-            new GetToolTipsEcon.GetToolTipsEcon(this, Input);          
+            new GetToolTipsEcon(this, Input);          
         }
 
         private void GetECImage()
@@ -537,7 +531,7 @@ namespace PRINOTRA
 
         private void BtRedesign_Clicked(object obj, EventArgs e)
         {
-            DataConversionRedesign.DataConversionRedesign oDCR = new DataConversionRedesign.DataConversionRedesign(Out1, this, Econ, Input);
+            DataConversionRedesign oDCR = new DataConversionRedesign(Out1, this, Econ, Input);
             Out1.Redesign();
             Close();
         }
