@@ -51,7 +51,7 @@ namespace PRINOTRA
 		public double FuelH2, FuelCO, FuelH2S, FuelH2OGAS, FuelSO2, FuelCO2, FuelN2, FuelO2;
 
 		//Economiser tubes and fins
-		public string EconomiserType;
+		public string EconomiserType = "Bare Tube";
 		public string FinName;
 		public string FinType = "SOLID";
 		public double FinHeight, FinThk, FinDensity, FinRootOD, FinTubeOD, FinUnitArea, FinSerrationWidth;

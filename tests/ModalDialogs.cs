@@ -1,0 +1,64 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+
+// Drives modal dialogs in tests under Mono (Xvfb), where nobody is there to press their buttons.
+public static class ModalDialogs
+{
+	// Shows dialog modally and runs action once it is on screen; closes the dialog if the action
+	// left it open. An exception of the action is thrown again once the dialog is closed.
+	public static void ShowDialog(Form dialog,Action action)
+	{
+		ExceptionDispatchInfo error = null;
+		dialog.Shown += delegate
+		{
+			try
+			{
+				action();
+			}
+			catch (Exception e)
+			{
+				error = ExceptionDispatchInfo.Capture(e);
+			}
+			dialog.Close();
+		};
+		dialog.ShowDialog();
+		if (error != null)
+			error.Throw();
+	}
+
+	// Runs action, closes the MessageBox it raises and returns that box's text (null if none came).
+	// A Windows Forms timer ticks inside the MessageBox's own modal loop and finds it among the open forms.
+	public static string CloseMessageBox(Action action)
+	{
+		string text = null;
+		Timer timer = new Timer();
+		timer.Interval = 100;
+		timer.Tick += delegate
+		{
+			Form[] forms = new Form[Application.OpenForms.Count];
+			((ICollection)Application.OpenForms).CopyTo(forms,0);
+			foreach (Form form in forms)
+				if (form.GetType().Name == "MessageBoxForm")	// Mono's System.Windows.Forms.MessageBox+MessageBoxForm
+				{
+					timer.Stop();
+					FieldInfo field = form.GetType().GetField("msgbox_text",BindingFlags.Instance | BindingFlags.NonPublic);
+					text = field != null ? (string)field.GetValue(form) : form.Text;
+					form.Close();
+				}
+		};
+		timer.Start();
+		try
+		{
+			action();
+		}
+		finally
+		{
+			timer.Stop();
+			timer.Dispose();
+		}
+		return text;
+	}
+}
