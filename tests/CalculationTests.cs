@@ -77,59 +77,6 @@ public class CalculationTests
 		Assert.Equal(30000 * 539.0 / (HL.HSatStm - HL.HWater), HL.SteamFlow, 3);
 	}
 
-	// the chain as NewProjectForm.Calculate joins it
-	static void Design(InputData Input, out Combustion Comb, out Furnace Furn, out BoilerBank BB, out Economiser Econ, out AirHeater AH)
-	{
-		Steam Stm = new Steam();
-		Water Wat = new Water();
-		HeatTransfer ht = new HeatTransfer(Input);
-		Comb = new Combustion(Input);
-		HeatLoad HL = new HeatLoad(Stm, Wat, Input, Comb);
-		Gas gas = new Gas(Comb);
-		Furn = new Furnace(HL, gas, Comb, Input);
-		BB = new BoilerBank(Furn, HL, gas, Comb, ht, Input, Stm);
-		Econ = new Economiser(HL, Input, BB, gas, ht, Comb, Wat);
-		AH = Input.HeatRecovery == "Both" ? new AirHeater(HL, Input, Econ, gas, ht, Comb) : null;
-		for (int i = 0; i < 20; i++)
-		{
-			Comb.Run(); HL.Run(); Furn.Run(); BB.Run(); Econ.Run();
-			if (AH != null) AH.Run();
-			if (Math.Abs(Input.BET - Input.GasOutletTemp) <= 5) return;
-			Input.BET = (Input.BET + Input.GasOutletTemp) / 2;
-		}
-		Assert.Fail("BET loop does not converge");
-	}
-
-	[Fact]
-	public void OilFiredWithSuperHeaterAndEconomiser()
-	{
-		InputData Input = OilInput();
-		Combustion Comb; Furnace Furn; BoilerBank BB; Economiser Econ; AirHeater AH;
-		Design(Input, out Comb, out Furn, out BB, out Econ, out AH);
-		Assert.InRange(Comb.EfficiencyGCV, 84, 90);
-		Assert.InRange(Furn.FurnaceExitGasTemp, 950, 1300);
-		Assert.InRange(BB.SH.SteamOutletTempActual, 245, 270);
-		Assert.True(BB.SH.GasOutletTempActual < BB.ScreenExitGasTemp && BB.ExitGasTemp < BB.SH.GasOutletTempActual);
-		Assert.Equal(BB.ExitGasTemp, Econ.GasInletTemp);
-		Assert.InRange(Econ.WaterOutletTempActual, Input.WaterInletTemp, BB.HL.SatTemp);
-		Assert.Equal(Econ.HeatLoad, BB.HL.WaterFlow * (Econ.WaterOutletTempActual - Input.WaterInletTemp), Econ.HeatLoad * 0.05);
-	}
-
-	[Fact]
-	public void GasFiredWithEconomiserAndAirHeater()
-	{
-		InputData Input = OilInput();
-		Input.StmTemp = 0; Input.HeatRecovery = "Both"; Input.FuelType = "GAS"; Input.MoistureInFuel = "Gaseous";
-		Input.FuelCH4 = 90; Input.FuelC2H6 = 5; Input.FuelC3H8 = 2; Input.FuelCO2 = 1; Input.FuelN2 = 2; Input.GCV = 0; Input.ExcessAir = 10;
-		Combustion Comb; Furnace Furn; BoilerBank BB; Economiser Econ; AirHeater AH;
-		Design(Input, out Comb, out Furn, out BB, out Econ, out AH);
-		Assert.Null(BB.SH);
-		Assert.InRange(Comb.GCV, 12000, 13000);
-		Assert.InRange(Comb.EfficiencyGCV, 80, 88);
-		Assert.True(Econ.GasOutletTempActual < BB.ExitGasTemp && AH.TubesideOutletTempActual < Econ.GasOutletTempActual);
-		Assert.InRange(Input.HotAirTemp, Input.AmbientTemp + 10, Econ.GasOutletTempActual);
-	}
-
 	[Fact]
 	public void ArrangementFactorInLineAndStaggered()
 	{

@@ -29,11 +29,23 @@ public static class ModalDialogs
 			error.Throw();
 	}
 
-	// Runs action, closes the MessageBox it raises and returns that box's text (null if none came).
-	// A Windows Forms timer ticks inside the MessageBox's own modal loop and finds it among the open forms.
-	public static string CloseMessageBox(Action action)
+	// Runs action, closes the MessageBox it raises with answer and returns that box's text (null if none came).
+	public static string CloseMessageBox(Action action, DialogResult answer = DialogResult.OK)
 	{
 		string text = null;
+		OnOpen("MessageBoxForm", delegate(Form form)	// Mono's System.Windows.Forms.MessageBox+MessageBoxForm
+		{
+			FieldInfo field = form.GetType().GetField("msgbox_text",BindingFlags.Instance | BindingFlags.NonPublic);
+			text = field != null ? (string)field.GetValue(form) : form.Text;
+			form.DialogResult = answer;
+		}, action);
+		return text;
+	}
+
+	// Runs action and, once a form of the type named opens (e.g. a dialog that the action shows), does work on it.
+	// A Windows Forms timer ticks inside the dialog's own modal loop and finds it among the open forms.
+	public static void OnOpen(string type, Action<Form> work, Action action)
+	{
 		Timer timer = new Timer();
 		timer.Interval = 100;
 		timer.Tick += delegate
@@ -41,12 +53,11 @@ public static class ModalDialogs
 			Form[] forms = new Form[Application.OpenForms.Count];
 			((ICollection)Application.OpenForms).CopyTo(forms,0);
 			foreach (Form form in forms)
-				if (form.GetType().Name == "MessageBoxForm")	// Mono's System.Windows.Forms.MessageBox+MessageBoxForm
+				if (form.GetType().Name == type && form.Visible)
 				{
 					timer.Stop();
-					FieldInfo field = form.GetType().GetField("msgbox_text",BindingFlags.Instance | BindingFlags.NonPublic);
-					text = field != null ? (string)field.GetValue(form) : form.Text;
-					form.Close();
+					work(form);
+					return;
 				}
 		};
 		timer.Start();
@@ -59,6 +70,5 @@ public static class ModalDialogs
 			timer.Stop();
 			timer.Dispose();
 		}
-		return text;
 	}
 }

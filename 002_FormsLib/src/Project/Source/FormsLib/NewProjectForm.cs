@@ -345,6 +345,7 @@ namespace PRINOTRA
 			//set up exit functionlity
 			BtExit.Click += new System.EventHandler(this.BtExit_Click);
 			LlblDeleteFuel.Click += new EventHandler(LlblDeleteFuel_Click);
+			AddLinkLabel(LlblDeleteFuel,new Point(20,423),new Size(80,20),"Delete Fuel");
            Console.WriteLine(206);
 			CbGCVType.SelectedIndex =0;
 
@@ -1350,14 +1351,15 @@ namespace PRINOTRA
 				{
 					XmlNodeList fuelnodelist;
 					fuelnodelist = this.doc.SelectNodes("FUELDATA/FUEL");
-                    Console.WriteLine("name" + fuelnodelist[CbFuel.SelectedIndex].Name);
-                    Console.WriteLine("name" + fuelnodelist[CbFuel.SelectedIndex].InnerText);
+					int XmlIndex = CbFuel.SelectedIndex - new StdFuels().StdFuelData.GetLength(0);	// the list shows StdFuels first
+                    Console.WriteLine("name" + fuelnodelist[XmlIndex].Name);
+                    Console.WriteLine("name" + fuelnodelist[XmlIndex].InnerText);
                     Console.WriteLine("len" + fuelnodelist.Count);
-					string str1 ="Really delete the Fuel\n"+fuelnodelist[CbFuel.SelectedIndex].InnerText + "?";
+					string str1 ="Really delete the Fuel\n"+fuelnodelist[XmlIndex].InnerText + "?";
 					
 					if (MessageBox.Show (str1, "Delete Fuel?", MessageBoxButtons.YesNo, MessageBoxIcon.Question)==DialogResult.Yes)
 					{
-						XmlNode deleteNode = fuelnodelist[CbFuel.SelectedIndex];
+						XmlNode deleteNode = fuelnodelist[XmlIndex];
 						doc.DocumentElement.RemoveChild(deleteNode);
 						doc.Save(System.Windows.Forms.Application.StartupPath + @"\Fuel.xml");
 
