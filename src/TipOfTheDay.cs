@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace PRINOTRA
 {
 	/// <summary>
-	/// Shows a tip on using AlriMex, one for each day; Next shows the following one.
+	/// Shows a tip on using AlriMex, one for each day.
 	/// </summary>
 	public class TipOfTheDay: Form
 	{
@@ -19,7 +19,6 @@ namespace PRINOTRA
 			"For a finned or gilled economiser choose the Econ Type, then a fin or gill: its dimensions fill in.",
 			"File - View Design Reports opens the design reports (*.Rep) saved in the XML folder."
 		};
-		int TipIndex = DateTime.Now.DayOfYear;
 		Label LblTip = new Label();
 
 		public TipOfTheDay()
@@ -32,14 +31,11 @@ namespace PRINOTRA
 			LblTip.Location = new Point(20,20);
 			LblTip.Size = new Size(300,60);
 			LblTip.ForeColor = Color.DarkBlue;
-			LblTip.Text = Tips[TipIndex % Tips.Length];
+			LblTip.Text = Tips[DateTime.Now.DayOfYear % Tips.Length];
 			Controls.Add(LblTip);
 
-			Button BtNext = new Button();
 			Button BtClose = new Button();
-			AddButton(BtNext,new Point(90,100),new Size(70,25),"&Next Tip");
-			AddButton(BtClose,new Point(170,100),new Size(70,25),"&Close");
-			BtNext.Click += new EventHandler(BtNext_Click);
+			AddButton(BtClose,new Point(135,100),new Size(70,25),"&Close");
 			BtClose.Click += new EventHandler(BtClose_Click);
 		}
 
@@ -52,12 +48,6 @@ namespace PRINOTRA
 			BtName.ForeColor = Color.Black;
 			BtName.FlatStyle = FlatStyle.Flat;
 			Controls.Add(BtName);
-		}
-
-		public void BtNext_Click(object obj,EventArgs e)
-		{
-			TipIndex++;
-			LblTip.Text = Tips[TipIndex % Tips.Length];
 		}
 
 		public void BtClose_Click(object obj,EventArgs e)
