@@ -5,7 +5,8 @@ namespace ZenriTia
 	/// <summary>
 	/// Properties of a flue gas or of air at atmospheric pressure, mixed from its components by volume.
 	/// cp: Kyle's cubic fits as tabled by Cengel and Boles (273-1800 K);
-	/// viscosity and conductivity: Sutherland's law with White's constants, SO2 and SO3 from Eucken's relation;
+	/// viscosity and conductivity: Sutherland's law with White's constants (SO2's viscosity from Crane, SO3 taking it),
+	/// the conductivity of SO2 and SO3 from Eucken's relation;
 	/// viscosity mixed by Herning and Zipperer, conductivity with the cube root of the molar mass.
 	/// </summary>
 	public class Gas
@@ -23,17 +24,17 @@ namespace ZenriTia
 			{ 29.11, -0.1916e-2, 0.4003e-5, -0.8704e-9 },
 			{ 28.16, 0.1675e-2, 0.5372e-5, -2.222e-9 }
 		};
-		//Sutherland: mu0 (kg/m s), k0 (W/m K) at T0 (K), S for mu, S for k
+		//Sutherland: mu0 (kg/m s) at T0 (K), S; k0 (W/m K) at T0 (K), S
 		static readonly double[,] Su =
 		{
-			{ 1.370e-5, 0.0146, 273, 222, 1800 },
-			{ 1.12e-5, 0.0181, 350, 1064, 2200 },
-			{ 1.919e-5, 0.0244, 273, 139, 240 },
-			{ 1.663e-5, 0.0242, 273, 107, 150 },
-			{ 1.254e-5, 0, 293.65, 416, 0 },
-			{ 1.254e-5, 0, 293.65, 416, 0 },
-			{ 8.411e-6, 0.168, 273, 97, 120 },
-			{ 1.657e-5, 0.0232, 273, 136, 180 }
+			{ 1.370e-5, 273, 222, 0.0146, 273, 1800 },
+			{ 1.12e-5, 350, 1064, 0.0181, 300, 2200 },
+			{ 1.919e-5, 273, 139, 0.0244, 273, 240 },
+			{ 1.663e-5, 273, 107, 0.0242, 273, 150 },
+			{ 1.254e-5, 293.65, 416, 0, 0, 0 },
+			{ 1.254e-5, 293.65, 416, 0, 0, 0 },
+			{ 8.411e-6, 273, 97, 0.168, 273, 120 },
+			{ 1.657e-5, 273, 136, 0.0232, 273, 180 }
 		};
 
 		Combustion Comb;
@@ -65,6 +66,11 @@ namespace ZenriTia
 			SpSpHeat = p[0]; SpDensity = p[1]; SpNormalDensity = p[2]; SpDynViscosity = p[3]; SpConductivity = p[4];
 		}
 
+		static double Sutherland(double x0, double T0, double S, double T)
+		{
+			return x0 * Math.Pow(T/T0, 1.5) * (T0 + S) / (T + S);
+		}
+
 		// cp kcal/kg C, density kg/m3, normal density kg/Nm3, viscosity kg/m s, conductivity kcal/m h C
 		private double[] Mix(double t)
 		{
@@ -77,8 +83,8 @@ namespace ZenriTia
 				if (y[i] <= 0) continue;
 				double x = y[i];
 				double cpi = Cp[i,0] + Cp[i,1]*T + Cp[i,2]*T*T + Cp[i,3]*T*T*T;	// kJ/kmol K
-				double mui = Su[i,0] * Math.Pow(T/Su[i,2], 1.5) * (Su[i,2] + Su[i,3]) / (T + Su[i,3]);
-				double ki = Su[i,1] > 0 ? Su[i,1] * Math.Pow(T/Su[i,2], 1.5) * (Su[i,2] + Su[i,4]) / (T + Su[i,4])
+				double mui = Sutherland(Su[i,0], Su[i,1], Su[i,2], T);
+				double ki = Su[i,3] > 0 ? Sutherland(Su[i,3], Su[i,4], Su[i,5], T)
 					: mui * (cpi + 1.25*8.314) / M[i] * 1000;
 				n += x;
 				mw += x * M[i];
