@@ -168,11 +168,20 @@ public class InputFormTests
 			Assert.Equal("10400", npf.TbGCV.Text);
 
 			Assert.Contains(npf.panel.Controls.OfType<LinkLabel>(), l => l.Text == "Delete Fuel");
+			npf.Show();
+			npf.panel.AutoScrollPosition = new System.Drawing.Point(0, 100);
+			Assert.NotEqual(0, npf.panel.AutoScrollPosition.Y);
+			int FuelRow = npf.CbFuel.Top - npf.CbSelectFin.Top;
 			string Msg = ModalDialogs.CloseMessageBox(delegate { npf.LlblDeleteFuel_Click(null, EventArgs.Empty); }, DialogResult.Yes);
 			Assert.Contains("Test Oil", Msg);
 			Assert.Equal(Count, npf.CbFuel.Items.Count);
 			Assert.DoesNotContain("Test Oil", File.ReadAllText(FuelFile));
 			Assert.Equal(new NewProjectForm().CbFuel.Items.Count, Count);
+			Assert.Equal(FuelRow, npf.CbFuel.Top - npf.CbSelectFin.Top);
+			Assert.Equal("Furnace Oil", npf.CbFuel.Text);
+			Assert.Equal("84.0", npf.TbC.Text);
+			FillIn(npf, "30000", "17.5", "250", "After delete");
+			Assert.Equal("Furnace Oil", AutoDesign(npf).Input.FuelName);
 		}
 		finally
 		{

@@ -101,6 +101,7 @@ public class OutputFormTests
 		Assert.Equal(Math.Round(17.5 * 14.223, 2).ToString(), FPS.TbOPPressureVal.Text);
 		Assert.Equal(Math.Round(FPS.Furn.FurnaceExitGasTemp * 1.8 + 32, 2).ToString(), FPS.fdf.LblFEGTVal.Text);
 		Assert.Equal(Math.Round(2200 / 304.8, 2).ToString(), FPS.fdf.TbFurnaceWidth.Text);
+		Assert.Equal(Math.Round(FPS.Input.BET * 1.8 + 32, 2).ToString(), FPS.LblBETVal.Text);
 		FPS.Dispose();
 	}
 

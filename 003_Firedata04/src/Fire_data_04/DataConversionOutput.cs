@@ -1132,6 +1132,7 @@ switch (method)
                 BBExitGasTemp = BB.ExitGasTemp * 1.8 + 32;
 
                 
+                InputBET = Input.BET * 1.8 + 32;
                 InputGasOutletTemp = Input.GasOutletTemp * 1.8 + 32; 
                 InputStmTemp = Input.StmTemp * 1.8 + 32;
 

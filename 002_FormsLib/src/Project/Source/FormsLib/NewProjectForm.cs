@@ -1366,7 +1366,7 @@ namespace PRINOTRA
 						// reloads the fuel data to the combobox
 						this.panel.Controls.Remove(CbFuel);
 						CbFuel = new ComboBox();
-						CbFuel.Location = new Point(80,175);
+						CbFuel.Location = new Point(80,175+panel.AutoScrollPosition.Y);
 						CbFuel.ForeColor = System.Drawing.Color.DarkBlue;
 						CbFuel.AllowDrop = true;
 						CbFuel.Text = "-Select-";
@@ -1381,8 +1381,8 @@ namespace PRINOTRA
 						for (int i=0;i<FuelData.GetLength(0);i++)
 							this.CbFuel.Items.Add(FuelData[i,0]);
 
-						this.CbFuel.SelectedIndex = 0;
 						CbFuel.SelectedIndexChanged += new System.EventHandler(this.CbFuel_Selected);
+						this.CbFuel.SelectedIndex = 0;
 
 						this.panel.Controls.Add(CbFuel);
 
@@ -1754,7 +1754,7 @@ namespace PRINOTRA
 			// reloads the fuel data to the combobox
 			this.panel.Controls.Remove(CbFuel);
 			CbFuel = new ComboBox();
-			CbFuel.Location = new Point(80,175);
+			CbFuel.Location = new Point(80,175+panel.AutoScrollPosition.Y);
 			CbFuel.ForeColor = System.Drawing.Color.DarkBlue;
 			CbFuel.AllowDrop = true;
 			CbFuel.Text = "-Select-";
