@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PRINOTRA;
 using Xunit;
@@ -50,10 +51,28 @@ public class InputFormTests
 		Assert.InRange(Out1.Comb.EfficiencyGCV, 84, 90);
 		Assert.InRange(Out1.Furn.FurnaceExitGasTemp, 950, 1300);
 		Assert.InRange(Out1.BB.SH.SteamOutletTempActual, 245, 270);
+		// a section's tubes: header to header, down to the 20 degree incline over the bank, the incline, across the bank
+		SuperHeater SH = Out1.BB.SH;
+		double Span = Out1.BB.BoilerBankWidth - SH.Hx - SH.LeftMargin, Rise = Span * Math.Tan(20 * 3.1416 / 180), Length = 0;
+		double Drop = Out1.Furn.DrumCenterToCenter - SH.Hy - Out1.Furn.TopDrumID / 2 - SH.TopMargin;
+		for (int i = 0; i < SH.NoOfTubesPerCrossSection; i++)
+			Length += (Drop - SH.HeaderToHeaderDist - i * SH.St) + (Drop - Rise - 2 * i * SH.St) + Math.Sqrt(Span * Span + Rise * Rise)
+				+ (Out1.BB.BoilerBankWidth - SH.LeftMargin - SH.RightMargin - 2 * i * SH.St);
+		Assert.Equal(Length, SH.TotalTubeLengthPerSection, 6);
 		Assert.True(Out1.BB.SH.GasOutletTempActual < Out1.BB.ScreenExitGasTemp && Out1.BB.ExitGasTemp < Out1.BB.SH.GasOutletTempActual);
 		Assert.InRange(Out1.Econ.WaterOutletTempActual, Out1.Input.WaterInletTemp, Out1.HL.SatTemp);
-		Assert.InRange(Out1.Input.BET - Out1.Input.GasOutletTemp, -5, 5);
+		Assert.InRange(Out1.Input.BET - Out1.Input.GasOutletTemp, -2, 2);
 		Assert.Equal(Out1.Econ.HeatLoad, Out1.HL.WaterFlow * (Out1.Econ.WaterOutletTempActual - Out1.Input.WaterInletTemp), Out1.Econ.HeatLoad * 0.05);
+		// inline solid fins (ESCOA): the draft loss per row grows with the longitudinal pitch
+		double DraftLoss = Out1.Econ.DraftLoss;
+		Out1.Econ.Sl *= 1.5;
+		Out1.Econ.Run();
+		Assert.True(Out1.Econ.DraftLoss > DraftLoss);
+		Out1.Econ.Sl /= 1.5;
+		Out1.Tabs.SelectedTab = Out1.TabEconomiser;
+		ModalDialogs.CloseMessageBox(delegate { Out1.edf.BtRedesign.PerformClick(); });
+		Assert.Equal(Out1.Econ.TubeOD, Out1.Input.FinTubeOD);
+		Out1.Tabs.SelectedTab = Out1.TabSummary;
 
 		string File1 = StartupFolder.Path("XML/Auto oil.wtp");
 		File.Delete(File1);
@@ -69,6 +88,7 @@ public class InputFormTests
 		OutputForm Out2 = (OutputForm)Application.OpenForms[Application.OpenForms.Count - 1];
 		Assert.Equal("Auto oil", Out2.Input.Title);
 		Assert.Equal(Out1.Econ.NoOfRowsDeep, Out2.Econ.NoOfRowsDeep);
+		Assert.Equal(Out1.Input.FinTubeOD, Out2.Input.FinTubeOD);
 		Assert.Equal(Out1.LblEffGCVVal.Text, Out2.LblEffGCVVal.Text);
 	}
 
@@ -106,7 +126,25 @@ public class InputFormTests
 		npf.TbFGR.Text = "0";
 		npf.TbC.Text = "85";
 		Assert.Equal("Total Fuel Composition should be 100. Pl. check Fuel data.", ModalDialogs.CloseMessageBox(delegate { npf.BtAutoDesign_Click(null, EventArgs.Empty); }));
+		npf.TbC.Text = "";
+		Assert.Equal("Total Fuel Composition should be 100. Pl. check Fuel data.", ModalDialogs.CloseMessageBox(delegate { npf.BtAutoDesign_Click(null, EventArgs.Empty); }));
 		Assert.Equal(Count, Application.OpenForms.Count);
+	}
+
+	[Fact]
+	public void EditedCompositionAsksForItsGCVAndCalculatesIt()
+	{
+		NewProjectForm npf = NewForm();
+		FillIn(npf, "30000", "17.5", "250", "Edited");
+		npf.TbC.Text = "83";
+		typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(npf.TbH, new object[] { new KeyPressEventArgs('3') });
+		npf.TbH.Text = "13";
+		Assert.Contains("Fuel composition is edited", ModalDialogs.CloseMessageBox(delegate { npf.BtAutoDesign_Click(null, EventArgs.Empty); }));
+		npf.CbGCVType.SelectedIndex = 1;
+		Assert.Equal("CALCULATED", npf.CbGCVType.Text);
+		// Dulong, from the composition shown: C 83, H 13, O 1, S 2.2
+		Assert.Equal(Math.Round((14600 * 83 + 62000 * (13 - 1 / 8.0) + 4050 * 2.2) / 1.8 / 100, 2).ToString(), npf.TbGCV.Text);
+		Assert.Equal("Furnace Oil", AutoDesign(npf).Input.FuelName);
 	}
 
 	[Fact]

@@ -29,6 +29,7 @@ public class OutputFormTests
 		Assert.InRange(Double.Parse(Out1.LblEffGCVVal.Text), 84, 90);
 		Assert.Equal(5, Out1.Tabs.TabPages.Count);
 		Assert.Equal("2200", Out1.fdf.TbFurnaceWidth.Text);
+		Assert.Equal(Out1.Furn.ApertureWallWidth, Out1.dco.FurnApertureWallWidth);
 		Assert.Equal(Math.Round(Out1.Furn.FurnaceExitGasTemp, 2).ToString(), Out1.fdf.LblFEGTVal.Text);
 		Assert.Equal(Out1.BB.NoOfRowsNew.ToString(), Out1.bbdf.TbNoOfRows.Text);
 		Assert.Equal(Math.Round(Out1.Econ.WaterOutletTempActual, 2).ToString(), Out1.edf.LblWaterOutletTempVal.Text);
@@ -71,6 +72,9 @@ public class OutputFormTests
 	{
 		OutputForm Out1 = Open("Oil", "MKS");
 		ReadOutputData Before = new ReadOutputData(Out1.OpenProjectFileName);
+		Out1.Tabs.SelectedTab = Out1.TabEconomiser;
+		ModalDialogs.CloseMessageBox(delegate { Out1.edf.BtRedesign.PerformClick(); });
+		Out1.Tabs.SelectedTab = Out1.TabSummary;
 		File.Delete(Out1.OpenProjectFileName);
 		Out1.BtSave.PerformClick();
 		ReadOutputData After = new ReadOutputData(Out1.OpenProjectFileName);
@@ -84,6 +88,12 @@ public class OutputFormTests
 		string Report = File.ReadAllText(Path.ChangeExtension(Out1.OpenProjectFileName, ".Rep"));
 		Assert.Contains("Oil test", Report);
 		Assert.Contains("End of Report", Report);
+		new ExistPrjForm(Out1.OpenProjectFileName);
+		Assert.Equal("BARE TUBE", ((OutputForm)Application.OpenForms[Application.OpenForms.Count - 1]).Input.EconomiserType);
+
+		string Missing = Path.Combine(Path.GetTempPath(), "AlriMex-no-such-folder", "Oil.wtp");
+		Assert.NotNull(ModalDialogs.CloseMessageBox(delegate { new SaveOutputData(Missing, Out1.Input, Out1.Furn, Out1.BB, Out1.Econ, Out1.AH); }));
+		Assert.NotNull(ModalDialogs.CloseMessageBox(delegate { new SaveOutputReport(Path.ChangeExtension(Missing, ".Rep"), Out1.Input, Out1.dco, Out1.Furn); }));
 		Out1.Dispose();
 	}
 
@@ -94,6 +104,8 @@ public class OutputFormTests
 		Assert.Equal(Math.Round(17.5 * 0.0981, 2).ToString(), SI.TbOPPressureVal.Text);
 		Assert.Equal(Math.Round(10500 * 4.186, 2), Double.Parse(SI.LblFuelGCVVal.Text), 0);
 		Assert.Equal(SI.dco.HLTotalHeatLoad, SI.HL.TotalHeatLoad * 1.16278, 0);
+		Assert.Equal(SI.Econ.PressureDrop * 0.0981, SI.dco.EconPressureDrop, 9);
+		Assert.Equal(SI.BB.SH.PressureDrop * 0.0981, SI.dco.BBSHPressureDrop, 9);
 		SI.Dispose();
 
 		OutputForm FPS = Open("Oil", "FPS");
@@ -125,6 +137,12 @@ public class OutputFormTests
 		Assert.Equal(0, Gas.FuelC);
 		Assert.False(Gas.SuperHeaterPresent);
 		Assert.Equal(10, Gas.FGRPercent);
+
+		string Unspaced = Path.Combine(Path.GetTempPath(), "Unspaced.wtp");
+		File.WriteAllText(Unspaced, "<INPUT-WTPB><TITLE>Unspaced</TITLE><UNITS>SI</UNITS><FUELNAME>LPG</FUELNAME><FUELTYPE>GAS</FUELTYPE></INPUT-WTPB>");
+		ReadOutputData Read = new ReadOutputData(Unspaced);
+		Assert.Equal("SI", Read.Units);
+		Assert.Equal("GAS", Read.FuelType);
 	}
 
 	[Fact]

@@ -350,7 +350,7 @@ namespace PRINOTRA
             Wat.Properties((Input.WaterInletTemp + WaterOutletEnthalpy) / 2);
             WaterOutletTemp = WaterOutletEnthalpy / Wat.SpHeat;
             Console.WriteLine("WaterOutletTemp,HL.SatTemp=" + WaterOutletTemp + "-" + HL.SatTemp);
-            if ((Input.StmPressure.ToString() != "") || (Input.StmPressure != 0))
+            if ((Input.StmPressure.ToString() != "") && (Input.StmPressure != 0))
                 if (((runinitial) && (WaterOutletTemp >= HL.SatTemp)))
                 {
                     WaterOutletTemp = HL.SatTemp;
@@ -416,7 +416,8 @@ namespace PRINOTRA
                     Console.WriteLine("+++GasOutletTempActual,Input.BET,noofrowsdeep=" + GasOutletTempActual + "-" + Input.BET + "-" + noofrowsdeep);
                     Console.WriteLine("WaterOutletTemp<HL.SatTemp=" + WaterOutletTemp + "-" + HL.SatTemp);
 
-                    do // Find NoOfRows > Desired BET
+                    Performance();
+                    while (!((GasOutletTempActual <= Input.BET + 2 || bcounter >= 100))) // Find NoOfRows > Desired BET
                     {
                         noofrowsdeep = noofrowsdeep + 1;
                         HSARedesign();
@@ -425,20 +426,18 @@ namespace PRINOTRA
                         bcounter = bcounter + 1;
                         Console.WriteLine("++GasOutletTempActual,Input.BET,noofrowsdeep=" + GasOutletTempActual + "-" + Input.BET + "-" + noofrowsdeep);
                     }
-                    while (!((GasOutletTempActual <= Input.BET + 2 || bcounter >= 100)));
 
                     if (!(abinary == 1))
                     {
-                        do // Find highest NoOfRows at
+                        while (!((GasOutletTempActual >= Input.BET - 2 || clinear >= 100))) // Find highest NoOfRows at
                         {
                             noofrowsdeep = noofrowsdeep - 1;
                             HSARedesign();
                             Performance();
                             abinary = 2;
-                            clinear = clinear - 1;
+                            clinear = clinear + 1;
                             Console.WriteLine("+++GasOutletTempActual,Input.BET,noofrowsdeep=" + GasOutletTempActual + "-" + Input.BET + "-" + noofrowsdeep);
                         }
-                        while (!((GasOutletTempActual >= Input.BET - 2 || clinear >= 100)));
 
                     }
                 }
@@ -576,7 +575,7 @@ namespace PRINOTRA
         private void CheckForSteaming()
         {
             IsSteaming = false;
-            if ((Input.StmPressure.ToString() != "") || (Input.StmPressure != 0))
+            if ((Input.StmPressure.ToString() != "") && (Input.StmPressure != 0))
                 if (WaterOutletTempActual > HL.SatTemp)
                     IsSteaming = true;
         }

@@ -18,11 +18,11 @@ namespace PRINOTRA
 				String s = OutputReader.Name;
 				switch (s) {
 					case "TITLE":
-						Title = OutputReader.ReadElementString();
+						Title = OutputReader.ReadString();
 						Console.WriteLine("Title=" + Title);
 						break;
 					case "UNITS":
-						Units = OutputReader.ReadElementString();
+						Units = OutputReader.ReadString();
 						Console.WriteLine("UNITS=" + Units);
 						break;
 					case "BOILERRATING":
@@ -69,11 +69,11 @@ namespace PRINOTRA
 						Console.WriteLine("Amb,bet=" + AmbientTemp + "-" + BET);
 						break;
 					case "FUELNAME":
-						FuelName = OutputReader.ReadElementString();
+						FuelName = OutputReader.ReadString();
 						Console.WriteLine("FuelType=" + FuelName);
 						break;
 					case "FUELTYPE":
-						FuelType = OutputReader.ReadElementString();
+						FuelType = OutputReader.ReadString();
 						Console.WriteLine("FuelType=" + FuelType);
 						break;
 					case "CALORIFICVAL":
@@ -300,7 +300,7 @@ namespace PRINOTRA
 							if (OutputReader[8] != "")
 								BBScreenWidth = Double.Parse(OutputReader[8]);
 						}
-						Console.WriteLine("boiler=-" + BBTubeOD + "-" + BBTubeThk);
+						Console.WriteLine("boiler=-" + BBScreenTubeOD + "-" + BBScreenTubeThk);
 						break;
 					case "BOILERBANK":
 						Console.WriteLine("Boiler Bank");
@@ -666,7 +666,7 @@ namespace PRINOTRA
 		public string AHPitchType;		
 		public string EconomiserType;	
 		public string FinName;			
-		public string FinType;			
+		public string FinType = "";			
 		public int EconNoOfTubesWide;		
 		public int EconNoOfRowsDeep;		
 		public int EconGasPasses;		

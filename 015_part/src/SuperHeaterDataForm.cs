@@ -570,7 +570,7 @@ namespace PRINOTRA
 			sbpTime = new StatusBarPanel();
 			sbpTime.AutoSize = StatusBarPanelAutoSize.Contents;
 			sb.Panels.AddRange(new StatusBarPanel[]{sbpMenuHelp,sbpDate,sbpTime});
-			Timer t = new Timer();
+			Timer t = new Timer(components);
 			t.Tick+= new EventHandler(TimerOnClick);
 			t.Interval = 1000;
 			t.Start();

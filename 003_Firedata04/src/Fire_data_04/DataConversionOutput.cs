@@ -588,6 +588,7 @@ switch (method)
                  FurnDivisionWallNoOfTubes = Furn.DivisionWallNoOfTubes; 
                  FurnApertureWallNoOfTubes = Furn.ApertureWallNoOfTubes;           
                  FurnFurnaceWidth = Furn.FurnaceWidth;                   
+                 FurnApertureWallWidth = Furn.ApertureWallWidth;
                  FurnFurnaceDepth = Furn.FurnaceDepth;                   
                  FurnDrumCenterToCenter = Furn.DrumCenterToCenter;       
                  FurnTopDrumID = Furn.TopDrumID;                         
@@ -739,7 +740,7 @@ switch (method)
                 EconGasOutletTempActual = Econ.GasOutletTempActual;
                 EconWaterOutletTempActual = Econ.WaterOutletTempActual;
 
-                EconPressureDrop = Econ.PressureDrop / 9.81;
+                EconPressureDrop = Econ.PressureDrop * 0.0981;
                 EconDraftLoss = Econ.DraftLoss;
                 EconHeatLoad = Econ.HeatLoad * 1.1628;
                 EconHSARedesigned = Econ.HSARedesigned;
@@ -777,7 +778,7 @@ switch (method)
                 BBSHSteamOutletTempActual = BB.SH.SteamOutletTempActual;
 
 
-                BBSHPressureDrop = BB.SH.PressureDrop / 9.81;
+                BBSHPressureDrop = BB.SH.PressureDrop * 0.0981;
                 BBSHDraftLoss = BB.SH.DraftLoss;
                 BBSHHeatLoad = BB.SH.HeatLoad * 1.1628;
                 BBSHHSARedesigned = BB.SH.HSARedesigned;

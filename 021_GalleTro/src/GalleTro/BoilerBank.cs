@@ -310,7 +310,7 @@ namespace PRINOTRA
 
             if (HL.NetHeatInput < 14100000)
                 nooftubesperrow = 9;
-            else if (HL.NetHeatInput < 45300000)
+            else if (HL.NetHeatInput < 45360000)
                 nooftubesperrow = 10;
             else if (HL.NetHeatInput < 61500000)
                 nooftubesperrow = 14;

@@ -23,10 +23,10 @@ namespace PRINOTRA
             this.Input = Input;
             this.dco = dco;
             this.Furn = Furn;
-            sw = new System.IO.StreamWriter(InputFile);
             #endregion
             try
             {
+                sw = new System.IO.StreamWriter(InputFile);
                 sw.WriteLine();
                 sw.WriteLine("\t\t **AlriMex - Water Tube Package Boiler**");
                 sw.WriteLine("\t\t\t Design Report");
@@ -86,7 +86,7 @@ namespace PRINOTRA
             }
             finally
             {
-                sw.Close();
+                if (sw != null) sw.Close();
             }
         }//END Constructor
 

@@ -473,7 +473,7 @@ namespace ZenriTia
 					c3 = 0.20 + 0.65*Math.Exp(-0.25*h/s);
 					c4 = 0.08*Math.Pow((0.15*st/d),(-1.1*Math.Pow((h/s),0.15)));
 					c5 = 1.10 - (0.75 - 1.5*Math.Exp(-0.7*Nd))*Math.Exp(-2.0*sl/st);
-					c6 = 1.60 - (0.75 - 1.5*Math.Exp(-0.7*Nd))*Math.Exp(Math.Pow((-0.2*sl/st),2));
+					c6 = 1.60 - (0.75 - 1.5*Math.Exp(-0.7*Nd))*Math.Exp(-0.2*Math.Pow((sl/st),2));
 				}
 				else
 				{
@@ -491,7 +491,7 @@ namespace ZenriTia
 					c3 = 0.35 + 0.5*Math.Exp(-0.35*h/s);
 					c4 = 0.08*Math.Pow((0.15*st/d),(-1.1*Math.Pow((h/s),0.2)));
 					c5 = 1.10 - (0.75 - 1.5*Math.Exp(-0.7*Nd))*Math.Exp(-2.0*sl/st);
-					c6 = 1.60 - (0.75 - 1.5*Math.Exp(-0.7*Nd))*Math.Exp(Math.Pow((-0.2*sl/st),2));
+					c6 = 1.60 - (0.75 - 1.5*Math.Exp(-0.7*Nd))*Math.Exp(-0.2*Math.Pow((sl/st),2));
 				}
 				else
 				{

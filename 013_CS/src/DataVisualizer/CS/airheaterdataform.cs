@@ -719,7 +719,7 @@ namespace PRINOTRA
 		sbpTime.AutoSize				= StatusBarPanelAutoSize.Contents;
 
 		sb.Panels.AddRange(new StatusBarPanel[] {sbpMenuHelp, sbpDate, sbpTime});
-		Timer timer						= new Timer();			
+		Timer timer						= new Timer(components);			
 		timer.Tick						+= new EventHandler (TimerOnClick);			
 		timer.Interval					= 1000;			
 		timer.Start();			

@@ -643,7 +643,7 @@ namespace PRINOTRA
             Input.FinThk = InputFinThk;
             Input.FinDensity = InputFinDensity;
             Input.FinRootOD = InputFinRootOD;
-            Input.FinTubeOD = InputFinTubeOD;
+            Input.FinTubeOD = EconTubeOD;
             Input.FinUnitArea = InputFinUnitArea;
             Input.FinSerrationWidth = InputFinSerrationWidth;
         }

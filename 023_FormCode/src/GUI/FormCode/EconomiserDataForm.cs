@@ -727,7 +727,7 @@ namespace PRINOTRA
 
             sb.Panels.AddRange(new System.Windows.Forms.StatusBarPanel[] { sbpMenuHelp, sbpDate, sbpTime });
 
-            System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer();
+            System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer(components);
             tmr.Tick += new EventHandler(TimerOnClick);
             tmr.Interval = 1000;
             tmr.Start();

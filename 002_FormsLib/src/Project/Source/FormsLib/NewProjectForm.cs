@@ -413,6 +413,7 @@ namespace PRINOTRA
 			catch (XmlException xmlEx) 
 			{
 				MessageBox.Show(xmlEx.Message,"Error loading "+theFileName,MessageBoxButtons.OK,MessageBoxIcon.Error);
+				FuelData1 = new string[0,19];
 			}
 
 			/// Standard Fuels
@@ -490,6 +491,7 @@ namespace PRINOTRA
 			catch (XmlException xmlEx) 
 			{
 				MessageBox.Show(xmlEx.Message,"Error loading FINDATA.Xml.",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				FinData1 = new string[0,7];
 			}
 
 			StdFuels stdfins = new StdFuels();
@@ -557,6 +559,7 @@ namespace PRINOTRA
 			catch (XmlException xmlEx) 
 			{
 				MessageBox.Show(xmlEx.Message,"Error loading GILLDATA.Xml.",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				GillData1 = new string[0,7];
 			}
 
 			StdFuels stdgills = new StdFuels();
@@ -713,7 +716,11 @@ namespace PRINOTRA
 		{
 			TbName.Location = TbPoint;
 			TbName.Size = TbSize;
-			TbName.KeyPress += new KeyPressEventHandler(this.txt_KeyPress);
+			if (Gb == GbFinDetails || TbName == TbExcessAir || TbName == TbRadiationLoss || TbName == TbUnBurnt || TbName == TbUnAccounted ||
+				TbName == TbExcessAirLiquid || TbName == TbRadiationLossLiquid || TbName == TbUnBurntLiquid || TbName == TbUnAccountedLiquid)
+				TbName.KeyPress += new KeyPressEventHandler(this.txt_KeyPress);
+			else
+				TbName.KeyPress += new KeyPressEventHandler(this.txt_KeyPressChkChange);
 			TbName.Text = Math.Round(TbText,2).ToString();
 
 			TbName.BorderStyle = BorderStyle.FixedSingle;
@@ -1405,14 +1412,22 @@ namespace PRINOTRA
             CapacityError = false;
 			Cursor.Current = Cursors.WaitCursor;
 			double Tot;
-			if (FuelData[SelInd,1].Trim().ToUpper() != "GAS")
-				Tot = Double.Parse(TbC.Text)+Double.Parse(TbH.Text)+Double.Parse(TbN.Text)+Double.Parse(TbO.Text)
-						+Double.Parse(TbS.Text)+Double.Parse(TbH2O.Text)+Double.Parse(TbAsh.Text);
-			else
-				Tot = Double.Parse(TbCH4.Text)+Double.Parse(TbC2H4.Text)+Double.Parse(TbC2H6.Text)+Double.Parse(TbC3H6.Text)
-						+Double.Parse(TbC3H8.Text)+Double.Parse(TbC4H10.Text)+Double.Parse(TbC5H12.Text)+Double.Parse(TbC6H6.Text)
-						+Double.Parse(TbH2.Text)+Double.Parse(TbCO.Text)+Double.Parse(TbH2S.Text)+Double.Parse(TbH2OGas.Text)
-						+Double.Parse(TbSO2.Text)+Double.Parse(TbCO2.Text)+Double.Parse(TbN2.Text)+Double.Parse(TbO2.Text);
+			try
+			{
+				if (FuelData[SelInd,1].Trim().ToUpper() != "GAS")
+					Tot = Double.Parse(TbC.Text)+Double.Parse(TbH.Text)+Double.Parse(TbN.Text)+Double.Parse(TbO.Text)
+							+Double.Parse(TbS.Text)+Double.Parse(TbH2O.Text)+Double.Parse(TbAsh.Text);
+				else
+					Tot = Double.Parse(TbCH4.Text)+Double.Parse(TbC2H4.Text)+Double.Parse(TbC2H6.Text)+Double.Parse(TbC3H6.Text)
+							+Double.Parse(TbC3H8.Text)+Double.Parse(TbC4H10.Text)+Double.Parse(TbC5H12.Text)+Double.Parse(TbC6H6.Text)
+							+Double.Parse(TbH2.Text)+Double.Parse(TbCO.Text)+Double.Parse(TbH2S.Text)+Double.Parse(TbH2OGas.Text)
+							+Double.Parse(TbSO2.Text)+Double.Parse(TbCO2.Text)+Double.Parse(TbN2.Text)+Double.Parse(TbO2.Text);
+			}
+			catch (FormatException)
+			{
+				MessageBox.Show ("Total Fuel Composition should be 100. Pl. check Fuel data.","Input Design Form",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				return;
+			}
 
 			if ((TbStmCapacity.Text == "0")||(TbStmCapacity.Text.Trim()=="")||(TbStmPressure.Text == "0")||(TbStmPressure.Text.Trim()==""))
 			{
@@ -1654,9 +1669,9 @@ namespace PRINOTRA
 			miAddFuel = new MenuItem("A&dd Fuel",new EventHandler(AddFuel_Clicked),Shortcut.CtrlD);
 			miAdd.MenuItems.Add (miAddFuel);
 			MenuItem miConfig = mainMenu.MenuItems.Add ("&Config");
-			miConfig.MenuItems.Add (new MenuItem("&Config", new EventHandler(Config_Clicked),Shortcut.CtrlC));
+			miConfig.MenuItems.Add (new MenuItem("&Config", new EventHandler(Config_Clicked),Shortcut.CtrlShiftC));
 			MenuItem miRun = mainMenu.MenuItems.Add ("&Run");
-			miRun.MenuItems.Add (new MenuItem("&Run",new EventHandler(BtAutoDesign_Click),Shortcut.CtrlR));
+			miRun.MenuItems.Add (new MenuItem("&Run",new EventHandler(BtAutoDesign_Click),Shortcut.CtrlShiftR));
 			MenuItem miHelpMenu = mainMenu.MenuItems.Add ("&Help");
 			miHelp = new MenuItem("&Help",new EventHandler(Help_Clicked),Shortcut.CtrlH);
 			miHelpMenu.MenuItems.Add (miHelp);
@@ -1833,6 +1848,7 @@ namespace PRINOTRA
 			Pen1.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 
 			dc.DrawLine(Pen1,0,500,600,500);
+			Pen1.Dispose();
 			base.OnPaint(e);
 		}
 						
@@ -1848,86 +1864,100 @@ namespace PRINOTRA
 		#region Calculations
 		private double SolidGCV()
 		{
-			//Calculated by using (1-3) +  (1-4)
-			Console.WriteLine("o2="+FuelData[SelInd,5]);
-			if (Double.Parse(FuelData[SelInd,5])>=10)
+			try
 			{
-				double VMwtds;
-				VMwtds=Double.Parse(FuelData[SelInd,2])*100/(100-Double.Parse(FuelData[SelInd,8])-Double.Parse(FuelData[SelInd,7])) ;
-				TbGCVVal=(Double.Parse(FuelData[SelInd,2])*(373-26.1*VMwtds/100)
-							+1130*(Double.Parse(FuelData[SelInd,3])-Double.Parse(FuelData[SelInd,5])/10)
-							+105*Double.Parse(FuelData[SelInd,6]))/4.186;
+				//Calculated by using (1-3) +  (1-4)
+				Console.WriteLine("o2="+TbO.Text);
+				if (Double.Parse(TbO.Text)>=10)
+				{
+					double VMwtds;
+					VMwtds=Double.Parse(TbC.Text)*100/(100-Double.Parse(TbAsh.Text)-Double.Parse(TbH2O.Text)) ;
+					TbGCVVal=(Double.Parse(TbC.Text)*(373-26.1*VMwtds/100)
+								+1130*(Double.Parse(TbH.Text)-Double.Parse(TbO.Text)/10)
+								+105*Double.Parse(TbS.Text))/4.186;
+				}
+				else
+					TbGCVVal=(14600*Double.Parse(TbC.Text)
+								+62000*(Double.Parse(TbH.Text)-Double.Parse(TbO.Text)/8)
+								+4050*Double.Parse(TbS.Text))/1.8/100;
 			}
-			else
-				TbGCVVal=(14600*Double.Parse(FuelData[SelInd,2])
-							+62000*(Double.Parse(FuelData[SelInd,3])-Double.Parse(FuelData[SelInd,5])/8)
-							+4050*Double.Parse(FuelData[SelInd,6]))/1.8/100;
-
+			catch (FormatException)
+			{
+				MessageBox.Show ("Total Fuel Composition should be 100. Pl. check Fuel data.","Input Design Form",MessageBoxButtons.OK,MessageBoxIcon.Error);
+			}
 			return TbGCVVal;
 		}
 
 		public double GasGCV()
 		{
-			//Calculated using (1-5)
-			double wtC,wtH,wtS,wtO;
-			double wtCH4 = Double.Parse(this.TbCH4.Text)*16;
-			double wtC2H4 = Double.Parse(this.TbC2H4.Text)*28;
-			double wtC2H6 = Double.Parse(this.TbC2H6.Text)*30;
-			double wtC3H6 = Double.Parse(this.TbC3H6.Text)*42;
-			double wtC3H8 = Double.Parse(this.TbC3H8.Text)*44;
-			double wtC4H10 = Double.Parse(this.TbC4H10.Text)*58;
-			double wtC5H12 = Double.Parse(this.TbC5H12.Text)*72;
-			double wtC6H6 = Double.Parse(this.TbC6H6.Text)*78;
-			double wtH2 = Double.Parse(this.TbH2.Text)*2;
-			double wtCO = Double.Parse(this.TbCO.Text)*28;
-			double wtH2S = Double.Parse(this.TbH2S.Text)*34;
-			double wtH2OGas = Double.Parse(this.TbH2OGas.Text)*18;
-			double wtSO2 = Double.Parse(this.TbSO2.Text)*64;
-			double wtCO2 = Double.Parse(this.TbCO2.Text)*44;
-			double wtN2 = Double.Parse(this.TbN2.Text)*28;
-			double wtO2 = Double.Parse(this.TbO2.Text)*32;
+			try
+			{
+				//Calculated using (1-5)
+				double wtC,wtH,wtS,wtO;
+				double wtCH4 = Double.Parse(this.TbCH4.Text)*16;
+				double wtC2H4 = Double.Parse(this.TbC2H4.Text)*28;
+				double wtC2H6 = Double.Parse(this.TbC2H6.Text)*30;
+				double wtC3H6 = Double.Parse(this.TbC3H6.Text)*42;
+				double wtC3H8 = Double.Parse(this.TbC3H8.Text)*44;
+				double wtC4H10 = Double.Parse(this.TbC4H10.Text)*58;
+				double wtC5H12 = Double.Parse(this.TbC5H12.Text)*72;
+				double wtC6H6 = Double.Parse(this.TbC6H6.Text)*78;
+				double wtH2 = Double.Parse(this.TbH2.Text)*2;
+				double wtCO = Double.Parse(this.TbCO.Text)*28;
+				double wtH2S = Double.Parse(this.TbH2S.Text)*34;
+				double wtH2OGas = Double.Parse(this.TbH2OGas.Text)*18;
+				double wtSO2 = Double.Parse(this.TbSO2.Text)*64;
+				double wtCO2 = Double.Parse(this.TbCO2.Text)*44;
+				double wtN2 = Double.Parse(this.TbN2.Text)*28;
+				double wtO2 = Double.Parse(this.TbO2.Text)*32;
 
-			double wtnFuel = wtCH4 + wtC2H4 + wtC2H6 + wtC3H6 + wtC3H8 + wtC4H10 + wtC5H12 +
-							 wtC6H6 + wtH2 + wtCO + wtH2S + wtH2OGas + wtSO2 + wtCO2 + wtN2 + wtO2;
+				double wtnFuel = wtCH4 + wtC2H4 + wtC2H6 + wtC3H6 + wtC3H8 + wtC4H10 + wtC5H12 +
+								 wtC6H6 + wtH2 + wtCO + wtH2S + wtH2OGas + wtSO2 + wtCO2 + wtN2 + wtO2;
 
-			Console.WriteLine(wtCH4 + "-" + wtC2H4 + "-" + wtC2H6  +"-"+ wtC3H6 +"-" + wtC3H8 +"-"+ wtC4H10 +"-" + wtC5H12);
-			Console.WriteLine(wtC6H6 +"-" + wtH2 +"-" + wtCO +"-" + wtH2S +"-" + wtH2OGas +"-" + wtSO2 +"-" + wtCO2 +"-" +	wtN2 +"-" + wtO2);		
-			Console.WriteLine("TOTAL="+ wtnFuel);
+				Console.WriteLine(wtCH4 + "-" + wtC2H4 + "-" + wtC2H6  +"-"+ wtC3H6 +"-" + wtC3H8 +"-"+ wtC4H10 +"-" + wtC5H12);
+				Console.WriteLine(wtC6H6 +"-" + wtH2 +"-" + wtCO +"-" + wtH2S +"-" + wtH2OGas +"-" + wtSO2 +"-" + wtCO2 +"-" +	wtN2 +"-" + wtO2);		
+				Console.WriteLine("TOTAL="+ wtnFuel);
 			
-			double PercentCH4 = wtCH4/wtnFuel*100;
-			double PercentC2H4 = wtC2H4/wtnFuel*100;
-			double PercentC2H6  = wtC2H6/wtnFuel*100;
-			double PercentC3H6 = wtC3H6/wtnFuel*100;
-			double PercentC3H8 = wtC3H8/wtnFuel*100;
-			double PercentC4H10 = wtC4H10/wtnFuel*100;
-			double PercentC5H12 = wtC5H12/wtnFuel*100;
-			double PercentC6H6 = wtC6H6/wtnFuel*100;
-			double PercentH2 = wtH2/wtnFuel*100;
-			double PercentCO = wtCO/wtnFuel*100;
-			double PercentH2S = wtH2S/wtnFuel*100;
-			double PercentH2OGas = wtH2OGas/wtnFuel*100;
-			double PercentSO2 = wtSO2/wtnFuel*100;
-			double PercentCO2 = wtCO2/wtnFuel*100;
-			double PercentN2 = wtN2/wtnFuel*100;
-			double PercentO2 = wtO2/wtnFuel*100;
+				double PercentCH4 = wtCH4/wtnFuel*100;
+				double PercentC2H4 = wtC2H4/wtnFuel*100;
+				double PercentC2H6  = wtC2H6/wtnFuel*100;
+				double PercentC3H6 = wtC3H6/wtnFuel*100;
+				double PercentC3H8 = wtC3H8/wtnFuel*100;
+				double PercentC4H10 = wtC4H10/wtnFuel*100;
+				double PercentC5H12 = wtC5H12/wtnFuel*100;
+				double PercentC6H6 = wtC6H6/wtnFuel*100;
+				double PercentH2 = wtH2/wtnFuel*100;
+				double PercentCO = wtCO/wtnFuel*100;
+				double PercentH2S = wtH2S/wtnFuel*100;
+				double PercentH2OGas = wtH2OGas/wtnFuel*100;
+				double PercentSO2 = wtSO2/wtnFuel*100;
+				double PercentCO2 = wtCO2/wtnFuel*100;
+				double PercentN2 = wtN2/wtnFuel*100;
+				double PercentO2 = wtO2/wtnFuel*100;
 
-			Console.WriteLine(PercentCH4 + "-" + PercentC2H4 + "-" + PercentC2H6  +"-"+ PercentC3H6 +"-" + PercentC3H8 +"-"+ PercentC4H10 +"-" + PercentC5H12);
-			Console.WriteLine(PercentC6H6 +"-" + PercentH2 +"-" + PercentCO +"-" + PercentH2S +"-" + PercentH2OGas +"-" + PercentSO2 +"-" + PercentCO2 +"-" +	PercentN2 +"-" + PercentO2);		
+				Console.WriteLine(PercentCH4 + "-" + PercentC2H4 + "-" + PercentC2H6  +"-"+ PercentC3H6 +"-" + PercentC3H8 +"-"+ PercentC4H10 +"-" + PercentC5H12);
+				Console.WriteLine(PercentC6H6 +"-" + PercentH2 +"-" + PercentCO +"-" + PercentH2S +"-" + PercentH2OGas +"-" + PercentSO2 +"-" + PercentCO2 +"-" +	PercentN2 +"-" + PercentO2);		
 
-			wtC = PercentCH4*12/16+PercentC2H4*24/28+PercentC2H6*24/30+PercentC3H6*36/42+PercentC3H8*36/44+
-				  PercentC4H10*48/58+PercentC5H12*60/72+PercentC6H6*72/78+PercentCO*12/28;
-			wtH = PercentCH4*4/16+PercentC2H4*4/28+PercentC2H6*6/30+PercentC3H6*6/42+PercentC3H8*8/44+PercentC4H10*
-				  10/58+PercentC5H12*12/72+PercentC6H6*6/78+PercentH2 + PercentH2S*2/34;
-			wtS = PercentH2S*32/34;
-			wtO = PercentCO*16/28 + PercentO2;
+				wtC = PercentCH4*12/16+PercentC2H4*24/28+PercentC2H6*24/30+PercentC3H6*36/42+PercentC3H8*36/44+
+					  PercentC4H10*48/58+PercentC5H12*60/72+PercentC6H6*72/78+PercentCO*12/28;
+				wtH = PercentCH4*4/16+PercentC2H4*4/28+PercentC2H6*6/30+PercentC3H6*6/42+PercentC3H8*8/44+PercentC4H10*
+					  10/58+PercentC5H12*12/72+PercentC6H6*6/78+PercentH2 + PercentH2S*2/34;
+				wtS = PercentH2S*32/34;
+				wtO = PercentCO*16/28 + PercentO2;
 
-			Console.WriteLine("WtFuelC,WtFuelH,WtFuelS,WtFuelO"+wtC+"-"+wtH+"-"+wtS+"-"+wtO);
+				Console.WriteLine("WtFuelC,WtFuelH,WtFuelS,WtFuelO"+wtC+"-"+wtH+"-"+wtS+"-"+wtO);
 
-			//gcv
-			object gcv=(PercentCH4*23861+PercentC2H4*21625+PercentC2H6*22304+PercentC3H6*21032+PercentC3H8*21646+PercentC4H10*21293+PercentC5H12*21072+PercentC6H6*18172+PercentH2*60958+PercentCO*4363+PercentH2S*7480)/1.8/100;
-			Console.WriteLine("gcv,ncv,fps="+gcv);
+				//gcv
+				object gcv=(PercentCH4*23861+PercentC2H4*21625+PercentC2H6*22304+PercentC3H6*21032+PercentC3H8*21646+PercentC4H10*21293+PercentC5H12*21072+PercentC6H6*18172+PercentH2*60958+PercentCO*4363+PercentH2S*7480)/1.8/100;
+				Console.WriteLine("gcv,ncv,fps="+gcv);
 
-			return (double)gcv;
+				return (double)gcv;
+			}
+			catch (FormatException)
+			{
+				MessageBox.Show ("Total Fuel Composition should be 100. Pl. check Fuel data.","Input Design Form",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				return TbGCVVal;
+			}
 		}
 
 		private void CheckSuphurCondensation()

@@ -308,7 +308,7 @@ namespace PRINOTRA
             double TangentProjectedLength = (BB.BoilerBankWidth - Hx - LeftMargin) * Math.Tan((20 * 3.1416 / 180));
 
 
-            double TangentTubeElevation = (BB.BoilerBankWidth - Hx - LeftMargin) * Math.Cos((20 * 3.1416 / 180));
+            double TangentTubeElevation = (BB.BoilerBankWidth - Hx - LeftMargin) / Math.Cos((20 * 3.1416 / 180));
             for (var i = 0; i < NoOfTubesPerCrossSection; i++)
             {
                 

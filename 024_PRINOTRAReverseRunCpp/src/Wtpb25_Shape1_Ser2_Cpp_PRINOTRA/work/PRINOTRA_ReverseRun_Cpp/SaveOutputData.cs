@@ -10,10 +10,11 @@ namespace PRINOTRA
             Economiser Econ, AirHeater AH)
         {
             System.Console.WriteLine("***************** Save op data *******************");
-            XmlTextWriter Xtw = new XmlTextWriter(InputFile, null);
+            XmlTextWriter Xtw = null;
 
             try
             {
+                Xtw = new XmlTextWriter(InputFile, null);
                 Xtw.Formatting = Formatting.Indented;
                 Xtw.WriteStartDocument();
 
@@ -85,7 +86,7 @@ namespace PRINOTRA
                     Xtw.WriteAttributeString("EXCESSAIR", Input.ExcessAir.ToString());
                     Xtw.WriteAttributeString("FUELCOMPOSITION", Input.FuelComposition);
                     Xtw.WriteAttributeString("MOISTUREINFUEL", Input.MoistureInFuel);
-                    System.Console.WriteLine("MOISTUREINFUEL" , Input.MoistureInFuel);
+                    System.Console.WriteLine("MOISTUREINFUEL" + Input.MoistureInFuel);
                 }
                 Xtw.WriteEndElement();
                 Xtw.WriteEndElement();
@@ -273,7 +274,7 @@ namespace PRINOTRA
             }
             finally
             {
-                Xtw.Close();
+                if (Xtw != null) Xtw.Close();
                 
             }
         }      

@@ -70,6 +70,7 @@ namespace PRINOTRA
 
             ToolTipUnits.SetToolTip(Out1.TbOPCapacityVal, "Kg/hr");
             ToolTipUnits.SetToolTip(Out1.TbOPPressureVal, "Kg/cm2(g)");
+            ToolTipUnits.SetToolTip(Out1.LvwData, "Click Column Headers\nto configure the section.\nFor eg. click Furnace above\nto configure Furnace.");
             
             ButtonToolTips();
         }
