@@ -63,12 +63,17 @@ public class InputFormTests
 		Assert.InRange(Out1.Econ.WaterOutletTempActual, Out1.Input.WaterInletTemp, Out1.HL.SatTemp);
 		Assert.InRange(Out1.Input.BET - Out1.Input.GasOutletTemp, -2, 2);
 		Assert.Equal(Out1.Econ.HeatLoad, Out1.HL.WaterFlow * (Out1.Econ.WaterOutletTempActual - Out1.Input.WaterInletTemp), Out1.Econ.HeatLoad * 0.05);
-		// inline solid fins (ESCOA): the draft loss per row grows with the longitudinal pitch
-		double DraftLoss = Out1.Econ.DraftLoss;
-		Out1.Econ.Sl *= 1.5;
-		Out1.Econ.Run();
-		Assert.True(Out1.Econ.DraftLoss > DraftLoss);
-		Out1.Econ.Sl /= 1.5;
+		// inline solid and serrated fins (ESCOA): the draft loss per row grows with the longitudinal pitch
+		foreach (string FinType in new string[] { "SERRATED", "SOLID" })
+		{
+			Out1.Input.FinType = FinType;
+			Out1.Econ.Run();
+			double DraftLoss = Out1.Econ.DraftLoss;
+			Out1.Econ.Sl *= 1.5;
+			Out1.Econ.Run();
+			Assert.True(Out1.Econ.DraftLoss > DraftLoss);
+			Out1.Econ.Sl /= 1.5;
+		}
 		Out1.Tabs.SelectedTab = Out1.TabEconomiser;
 		ModalDialogs.CloseMessageBox(delegate { Out1.edf.BtRedesign.PerformClick(); });
 		Assert.Equal(Out1.Econ.TubeOD, Out1.Input.FinTubeOD);
