@@ -308,9 +308,8 @@ namespace PRINOTRA
         public void Run()
         {
             Console.WriteLine("***************** dc op fired*******************");
-            string method = Input.Units;
 
-switch (method)
+switch (Input.Units)
 {
     case "MKS":
         ConvertMKStoMKS();
