@@ -188,11 +188,11 @@ namespace ZenriTia
 				
 				Console.WriteLine("f==="+F);
 				Nuo = 0.35 * F * Math.Pow(Reo, 0.6) * Math.Pow(Pro, 0.3);
-				double ho1 = Nuo * ko / tod * 1000.0;
-				Console.WriteLine("Reo,Pro,Nuo,ho,hn=" + Reo + "-" + Pro + "-" + Nuo + "-" + ho1);
+				double hc = Nuo * ko / tod * 1000.0;
+				Console.WriteLine("Reo,Pro,Nuo,ho,hn=" + Reo + "-" + Pro + "-" + Nuo + "-" + hc);
 				double hn = NonLuminousHTC();
-				Console.WriteLine("Reo,Pro,Nuo,ho,hn=" + Reo + "-" + Pro + "-" + Nuo + "-" + ho1 + "-" + hn);
-				return ho1+hn;
+				Console.WriteLine("Reo,Pro,Nuo,ho,hn=" + Reo + "-" + Pro + "-" + Nuo + "-" + hc + "-" + hn);
+				return hc+hn;
 
 			}
 		}
@@ -221,11 +221,11 @@ namespace ZenriTia
 			double es = 0.9 * (1 - Math.Exp(-a*L));
 			double Tgr = Tg * 1.8 +32 + 460;
 			double Tsr = Ts * 1.8 +32 + 460;
-			double sigma = 1.557E-9 * es * (Math.Pow(Tgr,4) - Math.Pow(Tsr,4)) / (Tgr-Tsr);
+			double hn = 1.557E-9 * es * (Math.Pow(Tgr,4) - Math.Pow(Tsr,4)) / (Tgr-Tsr);
 			Console.WriteLine(L + "-" + a + "-" + es + "-" + Tgr + "-" + Tsr);
-			sigma = sigma * 4.882;
-			Console.WriteLine("hn=" + sigma);
-			return sigma;
+			hn = hn * 4.882;
+			Console.WriteLine("hn=" + hn);
+			return hn;
 
 		}
 
@@ -270,22 +270,22 @@ namespace ZenriTia
 			OutletTemp = OutletTemp*1.8 + 32.0;
 			GMV = GMV / 4.884;
 			ID = ID / 25.4;
-			double rho = (1.0 / Rho ) * 16.0;
+			double specificVolume = (1.0 / Rho ) * 16.0;
 			tubelength = tubelength / 304.8;
 
 			double p1 = 0.0000753 * Math.Pow(GMV,2) * (InletTemp + 460.0) * 1.05;
 			double p2 = 0.00006667 * Math.Pow(GMV,2) * (InletTemp - OutletTemp);
 
-			double tw1 = 8.50E-6 * (InletTemp + OutletTemp) + 0.019;
+			double viscosity = 8.50E-6 * (InletTemp + OutletTemp) + 0.019;
 
-			double Fn = (0.021 / Math.Pow(ID * GMV,0.2) ) * Math.Pow(tw1,0.2);
+			double Fn = (0.021 / Math.Pow(ID * GMV,0.2) ) * Math.Pow(viscosity,0.2);
 
-			double p3 = (24.0 * Fn * Math.Pow(GMV,2) * tubelength * rho) / (32.8 * ID * 5.204  );
+			double p3 = (24.0 * Fn * Math.Pow(GMV,2) * tubelength * specificVolume) / (32.8 * ID * 5.204  );
 
 			double pDrop = (p1 - p2 + p3) * 25.4;
 			Console.WriteLine("in,out,gmv,id,len" + InletTemp + "-" + OutletTemp + "-" + GMV + "-" + ID + "-" + tubelength);
 			Console.WriteLine("p1,p2,p3,p" + p1 + "-" + p2 + "-" + p3 + "-" + pDrop);
-			Console.WriteLine("Fn,vol=" + Fn + "-" + rho);
+			Console.WriteLine("Fn,vol=" + Fn + "-" + specificVolume);
 			return pDrop;
 		}
 
