@@ -419,13 +419,12 @@ namespace ZenriTia
 				Hn = 0;
 			else
 			{
-				double u = bl;
-				double a = (0.8 + 1.6*Pw) * (1 - 0.38*(Tg+273)/1000) * (Pc+Pw) /Math.Pow((Pc+Pw)*u,0.5);
-				double es = 0.9 * (1 - Math.Exp(-a*u));
+				double a = (0.8 + 1.6*Pw) * (1 - 0.38*(Tg+273)/1000) * (Pc+Pw) /Math.Pow((Pc+Pw)*bl,0.5);
+				double es = 0.9 * (1 - Math.Exp(-a*bl));
 				double Tgr = Tg * 1.8 +32 + 460;
 				double Tsr = Ts * 1.8 +32 + 460;
 				Hn = 1.73E-9 * es * (Math.Pow(Tgr,4) - Math.Pow(Tsr,4)) / (Tgr-Tsr);
-				Console.WriteLine(u + "-" + a + "-" + es + "-" + Tgr + "-" + Tsr);
+				Console.WriteLine(bl + "-" + a + "-" + es + "-" + Tgr + "-" + Tsr);
 			}
 			Console.WriteLine("hn fps,Af,At,bl,pc,pw=" + Hn + "-" + Af + "-" + At + "-" + bl + "-" + Pc + "-" + Pw);
 		}
@@ -640,13 +639,12 @@ namespace ZenriTia
 				Hn = 0;
 			else
 			{
-				double u = bl;
-				double a = (0.8 + 1.6*Pw) * (1 - 0.38*(Tg+273)/1000) * (Pc+Pw) /Math.Pow((Pc+Pw)*u,0.5);
-				double es = 0.9 * (1 - Math.Exp(-a*u));
+				double a = (0.8 + 1.6*Pw) * (1 - 0.38*(Tg+273)/1000) * (Pc+Pw) /Math.Pow((Pc+Pw)*bl,0.5);
+				double es = 0.9 * (1 - Math.Exp(-a*bl));
 				double Tgr = Tg * 1.8 +32 + 460;
 				double Tsr = Ts * 1.8 +32 + 460;
 				Hn = 1.73E-9 * es * (Math.Pow(Tgr,4) - Math.Pow(Tsr,4)) / (Tgr-Tsr);
-				Console.WriteLine(u + "-" + a + "-" + es + "-" + Tgr + "-" + Tsr);
+				Console.WriteLine(bl + "-" + a + "-" + es + "-" + Tgr + "-" + Tsr);
 			}
 			Console.WriteLine("hn fps,Af,At,bl,pc,pw=" + Hn + "-" + Af + "-" + At + "-" + bl + "-" + Pc + "-" + Pw);
 		}
@@ -654,7 +652,7 @@ namespace ZenriTia
 		private void GillDraftLossPerRow()
 		{
 			double tg1 = Tg*1.8 + 32 + 460;
-			double dp,DL;
+			double DL;
 			double pa = 29.92;
 			double mw = GasNormalDensity*22.4;
 			double fa = GetFactor();
