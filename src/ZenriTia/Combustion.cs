@@ -155,10 +155,6 @@ namespace ZenriTia
             WtFuelO = WtFuelCO * 16.0 / 28 + WtFuelO2;
             WtFuelH2O = WtFuelH2OGAS;
 
-            WtFuelSO2 = WtFuelSO2;
-            WtFuelCO2 = WtFuelCO2;
-            WtFuelN2 = WtFuelN2;
-
             Console.WriteLine("WtFuelC,WtFuelH,WtFuelS,WtFuelO" + WtFuelC + "-" + WtFuelH + "-" + WtFuelS + "-" + WtFuelO);
         }
 
