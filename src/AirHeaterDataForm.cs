@@ -146,7 +146,7 @@ namespace PRINOTRA
 		Icon = new System.Drawing.Icon(Application.StartupPath + "\\icon1.ico");
 		Text = "Configure - AirHeater";
 
-		Out1.TabAirHeater.Paint += new PaintEventHandler(PaintAht);
+		Out1.TabAirHeater.Paint += new PaintEventHandler(PaintAH);
 
 		GetStatusBar();
 		CreateLabels();
@@ -173,7 +173,7 @@ namespace PRINOTRA
 
 		
 	}
-	public void PaintAht(object obj, PaintEventArgs pea)
+	public void PaintAH(object obj, PaintEventArgs pea)
     {
 		Graphics g 	= pea.Graphics;
 		g.DrawImage(AHImg, 495, 10, 266, 365);
@@ -728,9 +728,9 @@ namespace PRINOTRA
 	private void TimerOnClick(Object obj, EventArgs e)
     {   		
 		
-		DateTime DYT					= System.DateTime.Now;		
-		sbpDate.Text					= DYT.ToShortDateString();		
-		sbpTime.Text					= DYT.ToShortTimeString();		
+		DateTime dt					= System.DateTime.Now;		
+		sbpDate.Text					= dt.ToShortDateString();		
+		sbpTime.Text					= dt.ToShortTimeString();		
 		} 
 
 		protected override void Dispose( bool disposing )
