@@ -447,7 +447,7 @@ namespace PRINOTRA
 		TbName.Location	= TbPoint;
 		TbName.Size		= TbSize;
 		TbName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
-		TbName.Text		= (System.Math.Round(TbText, 2)).ToString();;
+		TbName.Text		= (System.Math.Round(TbText, 2)).ToString();
 		TbName.BorderStyle = BorderStyle.FixedSingle;
 		TbName.ForeColor = Color.DarkBlue;
 		Gb.Controls.Add(TbName);
@@ -476,7 +476,7 @@ namespace PRINOTRA
 
 		private void BtRedesign_Clicked(Object obj, System.EventArgs e)
     {
-			DataConversionRedesign con 	= new DataConversionRedesign (Out1, this, AH, Input);
+			new DataConversionRedesign (Out1, this, AH, Input);
 			Out1.Redesign();
 			Close();
 		}
@@ -641,7 +641,7 @@ namespace PRINOTRA
 
 		private static bool CheckForNumeric(char ch)
         {
-		int chVal = (int)ch;
+		int chVal = ch;
 			
 
 			if(chVal < 48 || chVal > 57)
