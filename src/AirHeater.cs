@@ -264,17 +264,17 @@ namespace PRINOTRA
 
 		private void GetOutletTempareturesInitial()
 		{
-			double a = 0.26, b, c = 1;
-			b = 0.25;
+			double gasSpHeat = 0.26, airSpHeat;
+			airSpHeat = 0.25;
 				switch(ShellsideFluid.Trim().ToUpper())
 				{
 					case "GAS":
-						TubesideOutletTemp = TubesideInletTemp +ShellsideFlow*a*(ShellsideInletTemp-ShellsideOutletTemp)/(TubesideFlow*b);
+						TubesideOutletTemp = TubesideInletTemp +ShellsideFlow*gasSpHeat*(ShellsideInletTemp-ShellsideOutletTemp)/(TubesideFlow*airSpHeat);
 						ShellsidePc = Comb.CO2ByVol;
 						ShellsidePw = Comb.H2OByVol;
 						break;
 					case "AIR":
-						ShellsideOutletTemp = ShellsideInletTemp + TubesideFlow*a*(TubesideInletTemp-TubesideOutletTemp)/(ShellsideFlow*b);
+						ShellsideOutletTemp = ShellsideInletTemp + TubesideFlow*gasSpHeat*(TubesideInletTemp-TubesideOutletTemp)/(ShellsideFlow*airSpHeat);
 						break;
 				}
 			TubesideAvgTemp = (TubesideInletTemp + TubesideOutletTemp)/2;
@@ -294,13 +294,13 @@ namespace PRINOTRA
 		public void HTC()
 		{
 			Console.WriteLine("++++++++++++++ HTC ECON +++++++++++++++++++");
-			double ud, ue;
+			double std, sld;
 			TubesideRe = (TubeMassVelocityActual/3600*(TubeOD-2*TubeThk)/1000)/(TubesideDynViscosity);
 			ShellsideRe = (ShellMassVelocityActual/3600*TubeOD/1000)/(ShellsideDynViscosity);
-			ud = St/TubeOD;
-			ue = Sl/TubeOD;
-			Console.WriteLine("std,sld="+ud+"-"+ue);
-			HT.HTC(TubeOD, TubeThk, ud,ue, TubesideConductivity, TubesideRe, TubesidePr, TubesideFouling, ShellsideConductivity, ShellsideRe, ShellsidePr, ShellsideFouling, TubeConductivity,ShellsidePc/100,ShellsidePw/100, ShellsideAvgTemp, TubesideAvgTemp, ShellMassVelocityActual, ShellsideDensity, TubesideDensity, TubeMassVelocityActual, PitchType,"AIRHEATER");
+			std = St/TubeOD;
+			sld = Sl/TubeOD;
+			Console.WriteLine("std,sld="+std+"-"+sld);
+			HT.HTC(TubeOD, TubeThk, std,sld, TubesideConductivity, TubesideRe, TubesidePr, TubesideFouling, ShellsideConductivity, ShellsideRe, ShellsidePr, ShellsideFouling, TubeConductivity,ShellsidePc/100,ShellsidePw/100, ShellsideAvgTemp, TubesideAvgTemp, ShellMassVelocityActual, ShellsideDensity, TubesideDensity, TubeMassVelocityActual, PitchType,"AIRHEATER");
 			U = HT.Uo;
 		}
 
@@ -332,10 +332,10 @@ namespace PRINOTRA
 
 		public void HSARedesign()
 		{
-			double temp;
-			temp = 3.1416 * TubeOD * TubeLength * TotalNoOfTubes / 1000000;
-			HSARedesigned = temp * ShellsidePasses;
-			Console.WriteLine("TubeOD,TubeLength,NoOfTubesWide,HSAPerPassRedesigned,ShellsidePasses="+TubeOD+"-"+TubeLength+"-"+NoOfTubesWide+"-"+temp+"-"+ShellsidePasses);
+			double HSAPerPassRedesigned;
+			HSAPerPassRedesigned = 3.1416 * TubeOD * TubeLength * TotalNoOfTubes / 1000000;
+			HSARedesigned = HSAPerPassRedesigned * ShellsidePasses;
+			Console.WriteLine("TubeOD,TubeLength,NoOfTubesWide,HSAPerPassRedesigned,ShellsidePasses="+TubeOD+"-"+TubeLength+"-"+NoOfTubesWide+"-"+HSAPerPassRedesigned+"-"+ShellsidePasses);
 			Console.WriteLine("HSARedesigned,heatingsurfaceareaprovided="+HSARedesigned+"-"+heatingsurfaceareaprovided);
 		}
 
