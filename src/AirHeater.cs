@@ -134,7 +134,7 @@ namespace PRINOTRA
 			TotalNoOfTubes = (int)(TubeCrossSectionRequired * 1000000 / TubeCrossSection);
 			Console.WriteLine("TotalNoOfTubes=" + TotalNoOfTubes);
 			NoOfTubesDeep = (int)Math.Pow(TotalNoOfTubes * 0.220, 0.5);
-			NoOfTubesWide = (int)TotalNoOfTubes / NoOfTubesDeep;
+			NoOfTubesWide = TotalNoOfTubes / NoOfTubesDeep;
 			TotalNoOfTubes = NoOfTubesWide * NoOfTubesDeep;
 
 			GetDuctWidth();
