@@ -309,7 +309,7 @@ namespace PRINOTRA
             if (Input.EconomiserType.Trim().ToUpper() == "BARE TUBE")
                 HT.HTC(TubeOD, TubeThk, std, sld, KiEcon, dmuEcon, WaterPrEcon, InsideFouling,
                        gas.Conductivity, GasRe, GasPr, OutsideFouling,
-                     TubeConductivity, ((double)Comb.CO2ByVol / 100), ((double)Comb.H2OByVol / 100), AvgGasTemp, WaterTemp,
+                     TubeConductivity, Comb.CO2ByVol / 100, Comb.H2OByVol / 100, AvgGasTemp, WaterTemp,
                      GasMassVelocityActual, gas.Density, Wat.Density, WaterMassVelocity,
                      PitchType, "ECONOMISER");
             else if (Input.EconomiserType.Trim().ToUpper() == "FINNED TUBE")
@@ -317,7 +317,7 @@ namespace PRINOTRA
                 GetApproximateNd();
                 HT.HTCFinTube(TubeOD, TubeThk, std, sld, KiEcon, dmuEcon, WaterPrEcon, InsideFouling,
                        gas.Conductivity, GasRe, GasPr, OutsideFouling,
-                     TubeConductivity, ((double)Comb.CO2ByVol / 100), ((double)Comb.H2OByVol / 100), AvgGasTemp, WaterTemp,
+                     TubeConductivity, Comb.CO2ByVol / 100, Comb.H2OByVol / 100, AvgGasTemp, WaterTemp,
                      PitchType, "ECONOMISER", gas.DynViscosity, TubeLength, NoOfTubesWide, gas.SpHeat, gas.Density, NdApproximate, Wat.Density, WaterMassVelocity, GasInletTemp, GasOutletTemp, HL.GasFlow);
             }
             else
@@ -325,13 +325,13 @@ namespace PRINOTRA
                 GetGillEquivalentValues();
                 HT.HTCGillTube(TubeOD, TubeThk, std, sld, KiEcon, dmuEcon, WaterPrEcon, InsideFouling,
                        gas.Conductivity, GasRe, GasPr, OutsideFouling,
-                     TubeConductivity, ((double)Comb.CO2ByVol / 100), ((double)Comb.H2OByVol / 100), AvgGasTemp, WaterTemp,
+                     TubeConductivity, Comb.CO2ByVol / 100, Comb.H2OByVol / 100, AvgGasTemp, WaterTemp,
                      PitchType, "ECONOMISER", gas.DynViscosity, TubeLength, NoOfTubesWide, gas.SpHeat, De,
                      GasMassVelocityActual, gas.NormalDensity, Wat.Density, WaterMassVelocity);
             }
             Console.WriteLine(TubeOD + "-" + TubeThk + "-" + std + "-" + sld + "-" + KiEcon + "-" + dmuEcon + "-" + WaterPrEcon + "-" + InsideFouling + "-" +
                    gas.Conductivity + "-" + GasRe + "-" + GasPr + "-" + Input.OutsideFouling + "-" +
-                 TubeConductivity + "-" + ((double)Comb.CO2ByVol / 100) + "-" + ((double)Comb.H2OByVol / 100) + "-" + AvgGasTemp + "--" +
+                 TubeConductivity + "-" + (Comb.CO2ByVol / 100) + "-" + (Comb.H2OByVol / 100) + "-" + AvgGasTemp + "--" +
                  PitchType + "-BOILERBANK");
 
             gas.Properties(AvgGasTemp);
