@@ -389,7 +389,7 @@ namespace PRINOTRA
 
         public void HSACalculated()
         {
-            int abinary = 0, bcounter = 0, clinear = 0; // For While Loop
+            int rowchange = 0, addloops = 0, removeloops = 0; // For While Loop
             gas.Properties(AvgGasTemp);
             double deltaTlarger = GasInletTemp - WaterOutletTemp;
             double deltaTsmaller = GasOutletTemp - Input.WaterInletTemp;
@@ -417,25 +417,25 @@ namespace PRINOTRA
                     Console.WriteLine("WaterOutletTemp<HL.SatTemp=" + WaterOutletTemp + "-" + HL.SatTemp);
 
                     Performance();
-                    while (!((GasOutletTempActual <= Input.BET + 2 || bcounter >= 100))) // Find NoOfRows > Desired BET
+                    while (!((GasOutletTempActual <= Input.BET + 2 || addloops >= 100))) // Find NoOfRows > Desired BET
                     {
                         noofrowsdeep = noofrowsdeep + 1;
                         HSARedesign();
                         Performance();
-                        abinary = 1;
-                        bcounter = bcounter + 1;
+                        rowchange = 1;
+                        addloops = addloops + 1;
                         Console.WriteLine("++GasOutletTempActual,Input.BET,noofrowsdeep=" + GasOutletTempActual + "-" + Input.BET + "-" + noofrowsdeep);
                     }
 
-                    if (!(abinary == 1))
+                    if (!(rowchange == 1))
                     {
-                        while (!((GasOutletTempActual >= Input.BET - 2 || clinear >= 100))) // Find highest NoOfRows at
+                        while (!((GasOutletTempActual >= Input.BET - 2 || removeloops >= 100))) // Find highest NoOfRows at
                         {
                             noofrowsdeep = noofrowsdeep - 1;
                             HSARedesign();
                             Performance();
-                            abinary = 2;
-                            clinear = clinear + 1;
+                            rowchange = 2;
+                            removeloops = removeloops + 1;
                             Console.WriteLine("+++GasOutletTempActual,Input.BET,noofrowsdeep=" + GasOutletTempActual + "-" + Input.BET + "-" + noofrowsdeep);
                         }
 
@@ -475,20 +475,20 @@ namespace PRINOTRA
             else hsa = HSARedesigned;
 
             double ntu = HT.Uo * hsa / (HL.GasFlow * gas.SpHeat);
-            double ap = HL.GasFlow * gas.SpHeat / (HL.WaterFlow * Wat.SpHeat);
-            double Par = ntu * (1 - ap);
-            double Ser = ntu * (1 + ap);
-            double Efficiency = (Math.Exp(Par) - 1) / (Math.Exp(Par) - ap);
-            double EfficiencyS = (1 - Math.Exp(-Ser)) / (1 + ap);
-            double EfficiencyWeighted = (Efficiency * NoOfWaterPassesCounter + EfficiencyS * NoOfWaterPassesParallel) / NoOfWaterPassesTotal;
+            double CapacityRatio = HL.GasFlow * gas.SpHeat / (HL.WaterFlow * Wat.SpHeat);
+            double CounterExponent = ntu * (1 - CapacityRatio);
+            double ParallelExponent = ntu * (1 + CapacityRatio);
+            double EfficiencyCounter = (Math.Exp(CounterExponent) - 1) / (Math.Exp(CounterExponent) - CapacityRatio);
+            double EfficiencyParallel = (1 - Math.Exp(-ParallelExponent)) / (1 + CapacityRatio);
+            double EfficiencyWeighted = (EfficiencyCounter * NoOfWaterPassesCounter + EfficiencyParallel * NoOfWaterPassesParallel) / NoOfWaterPassesTotal;
 
 
             GasOutletTempActual = GasInletTemp - (GasInletTemp - Input.WaterInletTemp) * EfficiencyWeighted;
-            WaterOutletTempActual = Input.WaterInletTemp + ap * (GasInletTemp - GasOutletTempActual);
+            WaterOutletTempActual = Input.WaterInletTemp + CapacityRatio * (GasInletTemp - GasOutletTempActual);
             HeatLoad = HL.GasFlow * gas.SpHeat * (GasInletTemp - GasOutletTempActual) * (100 - Input.RadiationLoss) / 100;
             Input.GasOutletTemp = GasOutletTempActual;
 
-            Console.WriteLine("ntu,ap,EfficiencyCounter,EfficiencyParallel,EfficiencyWighted" + ntu + "-" + hsa + "-" + Efficiency + "-" + EfficiencyS + "-" + EfficiencyWeighted);
+            Console.WriteLine("ntu,ap,EfficiencyCounter,EfficiencyParallel,EfficiencyWighted" + ntu + "-" + hsa + "-" + EfficiencyCounter + "-" + EfficiencyParallel + "-" + EfficiencyWeighted);
             Console.WriteLine("GasOutletTempActual,WaterOutletTempActual=" + GasOutletTempActual + "-" + WaterOutletTempActual);
         }
 
