@@ -531,7 +531,7 @@ namespace PRINOTRA
 
         private void BtRedesign_Clicked(object obj, EventArgs e)
         {
-            DataConversionRedesign oDCR = new DataConversionRedesign(Out1, this, Econ, Input);
+            new DataConversionRedesign(Out1, this, Econ, Input);
             Out1.Redesign();
             Close();
         }
@@ -570,7 +570,6 @@ namespace PRINOTRA
             LblNoOfGasPasses = new System.Windows.Forms.Label();
             LblNoOfWaterPassesCounter = new System.Windows.Forms.Label();
             LblNoOfWaterPassesParallel = new System.Windows.Forms.Label();
-            LblNoDeep = new System.Windows.Forms.Label();
             LblEcon = new System.Windows.Forms.Label();
             LblTubeOD = new System.Windows.Forms.Label();
             LblTubeThk = new System.Windows.Forms.Label();
@@ -662,7 +661,7 @@ namespace PRINOTRA
 
         private static bool CheckForNumeric(char ch)
         {
-            int iNumb = (int)ch;
+            int iNumb = ch;
             if ((iNumb < 48 || iNumb > 57) && (iNumb != 44) && (iNumb != 46) && (iNumb != 8)) //44 - ',', 46 - '.', 8 - Backspace
                 return false;
             return true;
