@@ -316,7 +316,7 @@ namespace PRINOTRA
 		
 		private void GetWallTypes()
 		{
-			int frontwall, sidewall, rearwall, divisioiwall;
+			int frontwall, sidewall, rearwall, divisionwall;
 
 			if(this.Furn.FrontWallType == "NOTUBES")
 				frontwall = 0;
@@ -346,18 +346,18 @@ namespace PRINOTRA
 				rearwall = 3;
 
 			if(this.Furn.DivisionWallType == "NOTUBES")
-				divisioiwall = 0;
+				divisionwall = 0;
 			else if (this.Furn.DivisionWallType == "TANGENT")
-				divisioiwall = 1;
+				divisionwall = 1;
 			else if (this.Furn.DivisionWallType == "MEMBRANE")
-				divisioiwall = 2;
+				divisionwall = 2;
 			else
-				divisioiwall = 3;
+				divisionwall = 3;
 
 			CbFrontWallType.SelectedIndex = frontwall;
 			CbSideWallType.SelectedIndex = sidewall;
 			CbRearWallType.SelectedIndex = rearwall;
-			CbDivisionWallType.SelectedIndex = divisioiwall;			
+			CbDivisionWallType.SelectedIndex = divisionwall;			
 		}
 		
 		private void CreateButtons()
@@ -384,7 +384,7 @@ namespace PRINOTRA
 
 		private void BtRecalculate_Clicked(object obj, EventArgs e)
 		{
-			double thpitch, shpitch, rhpitch, dhpitch, ahpitch;
+			double fhpitch, shpitch, rhpitch, dhpitch, ahpitch;
 			double ShellHeight, EffRearWallHeight, EffApertureHeight;
 			int sidewalltubes, rearwalltubes, divisionwalltubes, aperturewalltubes, frontwalltubes;
 			double FurnWidth, FurnDepth, FurnShell;
@@ -392,7 +392,7 @@ namespace PRINOTRA
 			FurnDepth = double.Parse(this.TbFurnaceDepth.Text);
 			FurnWidth = double.Parse(this.TbFurnaceWidth.Text);
 
-			thpitch = double.Parse(this.TbFrontWallTubePitch.Text);
+			fhpitch = double.Parse(this.TbFrontWallTubePitch.Text);
 			shpitch = double.Parse(this.TbSideWallTubePitch.Text);
 			rhpitch = double.Parse(this.TbRearWallTubePitch.Text);
 			dhpitch = double.Parse(this.TbDivisionWallTubePitch.Text);
@@ -426,7 +426,7 @@ namespace PRINOTRA
 			// Number of membrane tubes on Front wall
 			FurnShell = FurnWidth;
 			if(CbFrontWallType.Text.ToUpper() != "NOTUBES")
-				frontwalltubes = (int)((FurnShell - 76)/ thpitch) + 1;
+				frontwalltubes = (int)((FurnShell - 76)/ fhpitch) + 1;
 			else
 				frontwalltubes = 0;
 
