@@ -387,7 +387,7 @@ namespace PRINOTRA
 			double fhpitch, shpitch, rhpitch, dhpitch, ahpitch;
 			double ShellHeight, EffRearWallHeight, EffApertureHeight;
 			int sidewalltubes, rearwalltubes, divisionwalltubes, aperturewalltubes, frontwalltubes;
-			double FurnWidth, FurnDepth, FurnShell;
+			double FurnWidth, FurnDepth;
 
 			FurnDepth = double.Parse(this.TbFurnaceDepth.Text);
 			FurnWidth = double.Parse(this.TbFurnaceWidth.Text);
@@ -424,9 +424,8 @@ namespace PRINOTRA
 			rearwalltubes = (int) (FurnWidth / rhpitch)+ 1;
 			
 			// Number of membrane tubes on Front wall
-			FurnShell = FurnWidth;
 			if(CbFrontWallType.Text.ToUpper() != "NOTUBES")
-				frontwalltubes = (int)((FurnShell - 76)/ fhpitch) + 1;
+				frontwalltubes = (int)((FurnWidth - 76)/ fhpitch) + 1;
 			else
 				frontwalltubes = 0;
 
