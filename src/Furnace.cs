@@ -1,5 +1,4 @@
 using System;
-using System.Web;
 
 
 using ZenriTia;
@@ -871,7 +870,7 @@ namespace PRINOTRA
         private void GetVRR()
         {
             System.Console.WriteLine("@@@@@@@@@@@@@@@VolumetricHeatReleaseRateActual,HL.GrossHeatInput,FurnaceEffectiveVolume=" + VolumetricHeatReleaseRateActual+"-"+HL.GrossHeatInput+"-"+FurnaceEffectiveVolume);
-            VolumetricHeatReleaseRateActual = (Double)HL.GrossHeatInput / (FurnaceEffectiveVolume / 1e+9);
+            VolumetricHeatReleaseRateActual = HL.GrossHeatInput / (FurnaceEffectiveVolume / 1e+9);
             System.Console.WriteLine("MaxVolumetricReleaseRate=" + MaxVolumetricReleaseRate);
             System.Console.WriteLine("VolumetricHeatReleaseRateActual=" + VolumetricHeatReleaseRateActual);
         }
