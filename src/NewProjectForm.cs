@@ -1697,7 +1697,7 @@ namespace PRINOTRA
 			{
 				ProjectFile = openFileDialog.FileName; 
 				Console.WriteLine("ProjectFile=" + ProjectFile);
-				ExistPrjForm EParams = new ExistPrjForm(ProjectFile);
+				new ExistPrjForm(ProjectFile);
 				this.Hide();
 			}
 		}
@@ -1716,13 +1716,13 @@ namespace PRINOTRA
 				Console.WriteLine("ReportFileName=" + ReportFileName);
 				try
 				{	
-					System.Diagnostics.Process process1 = System.Diagnostics.Process.Start("notepad.exe",ReportFileName);
+					System.Diagnostics.Process.Start("notepad.exe",ReportFileName);
 				}
 				catch (Exception)
 				{
 					try
 					{	
-						System.Diagnostics.Process process1 = System.Diagnostics.Process.Start("wordpad.exe",ReportFileName);
+						System.Diagnostics.Process.Start("wordpad.exe",ReportFileName);
 					}
 					catch (Exception)
 					{
@@ -1730,7 +1730,7 @@ namespace PRINOTRA
 						this.OpenFileDialog();
 						try
 						{	
-							System.Diagnostics.Process process1 = System.Diagnostics.Process.Start(EditorName,ReportFileName);
+							System.Diagnostics.Process.Start(EditorName,ReportFileName);
 						}
 						catch
 						{
@@ -1789,15 +1789,12 @@ namespace PRINOTRA
 
 		public void Help_Clicked(object obj, System.EventArgs e) 
 		{
-			Label label=new Label();
-			label.Size=new Size(400,400);
-
 			string HelpFileName = System.Windows.Forms.Application.StartupPath  + "\\HelpWTPB.chm";
 			Console.WriteLine("filename="+HelpFileName);
 
 			try
 			{
-				System.Diagnostics.Process process1 = System.Diagnostics.Process.Start("hh.exe",HelpFileName);
+				System.Diagnostics.Process.Start("hh.exe",HelpFileName);
 			}
 			catch (Exception)
 			{
@@ -1948,10 +1945,10 @@ namespace PRINOTRA
 				Console.WriteLine("WtFuelC,WtFuelH,WtFuelS,WtFuelO"+wtC+"-"+wtH+"-"+wtS+"-"+wtO);
 
 				//gcv
-				object gcv=(PercentCH4*23861+PercentC2H4*21625+PercentC2H6*22304+PercentC3H6*21032+PercentC3H8*21646+PercentC4H10*21293+PercentC5H12*21072+PercentC6H6*18172+PercentH2*60958+PercentCO*4363+PercentH2S*7480)/1.8/100;
+				double gcv=(PercentCH4*23861+PercentC2H4*21625+PercentC2H6*22304+PercentC3H6*21032+PercentC3H8*21646+PercentC4H10*21293+PercentC5H12*21072+PercentC6H6*18172+PercentH2*60958+PercentCO*4363+PercentH2S*7480)/1.8/100;
 				Console.WriteLine("gcv,ncv,fps="+gcv);
 
-				return (double)gcv;
+				return gcv;
 			}
 			catch (FormatException)
 			{
