@@ -180,7 +180,7 @@ namespace PRINOTRA
 		int SelInd,dq = 0,q = 0,SelectedFinIndex,GasDen;
 
 		string[,] FuelData,FinData,GillData;
-		string[,] FuelData1,FinData1,GillData1;
+		string[,] XmlFuelData,XmlFinData,XmlGillData;
 		string DefaultUnits,EditorName,ErrorMsg;
 
 		//Panel
@@ -376,7 +376,7 @@ namespace PRINOTRA
 				doc.Load(theFileName);
 				XmlElement node = doc.DocumentElement;
 				int i = node.ChildNodes.Count;
-				FuelData1 = new string[i,19];
+				XmlFuelData = new string[i,19];
 				int x = 0;
 
                 //Goes through all the FUEL nodes
@@ -385,35 +385,35 @@ namespace PRINOTRA
                     //goes through each node, FUELNAME, FUELTYPE, H2 etc.
                     foreach (XmlNode grandchild in childnode)
                     {
-                        FuelData1[x, 0] = grandchild.Value;
+                        XmlFuelData[x, 0] = grandchild.Value;
                         XmlAttributeCollection atts = childnode.Attributes;
  
                         for (int y = 0; y < atts.Count; y++)
                         {
-                            FuelData1[x, y + 1] = atts[y].Value;
-							Console.WriteLine("i,j Fuel -"+ x+"-"+y+"-"+FuelData1[x,y+1]);
+                            XmlFuelData[x, y + 1] = atts[y].Value;
+							Console.WriteLine("i,j Fuel -"+ x+"-"+y+"-"+XmlFuelData[x,y+1]);
 							try
 							{
 								if (y!=0 )
 								{
-                                    double ch = double.Parse(FuelData1[x, y + 1]);
+                                    double ch = double.Parse(XmlFuelData[x, y + 1]);
 								}
 							}
 							catch(Exception e1)
 							{
-								MessageBox.Show("Error in Fuel data for " + FuelData1[x,0]+".\n" + e1.Message + "\nTo rectify open " + theFileName + " in Notepad. You can also copy from Fuel.xml.bak to Fuel.XML.","Error loading "+theFileName,MessageBoxButtons.OK,MessageBoxIcon.Error);
+								MessageBox.Show("Error in Fuel data for " + XmlFuelData[x,0]+".\n" + e1.Message + "\nTo rectify open " + theFileName + " in Notepad. You can also copy from Fuel.xml.bak to Fuel.XML.","Error loading "+theFileName,MessageBoxButtons.OK,MessageBoxIcon.Error);
 							}
                         }
 					}
 
-					Console.WriteLine("i,Fuel-"+x+"-"+FuelData1[x,0]);
+					Console.WriteLine("i,Fuel-"+x+"-"+XmlFuelData[x,0]);
 					x++;
 				}
 			}
 			catch (XmlException xmlEx) 
 			{
 				MessageBox.Show(xmlEx.Message,"Error loading "+theFileName,MessageBoxButtons.OK,MessageBoxIcon.Error);
-				FuelData1 = new string[0,19];
+				XmlFuelData = new string[0,19];
 			}
 
 			/// Standard Fuels
@@ -424,8 +424,8 @@ namespace PRINOTRA
 			for (int j=0;j<stdfuels.StdFuelData.GetLength(0);j++)
 				Console.WriteLine("i,StdFuelData[i,0]="+j+"-"+stdfuels.StdFuelData[j,0]);
 
-			int l=FuelData1.GetLength(0)+stdfuels.StdFuelData.GetLength(0);
-			Console.WriteLine("FuelDataCombinedLength,FuelData.GetLength(0),stdfuels.StdFuelData.GetLength(0)="+l+"-"+FuelData1.GetLength(0)+"-"+stdfuels.StdFuelData.GetLength(0));
+			int l=XmlFuelData.GetLength(0)+stdfuels.StdFuelData.GetLength(0);
+			Console.WriteLine("FuelDataCombinedLength,FuelData.GetLength(0),stdfuels.StdFuelData.GetLength(0)="+l+"-"+XmlFuelData.GetLength(0)+"-"+stdfuels.StdFuelData.GetLength(0));
 
 			FuelData = new string[l,19];
 			
@@ -435,8 +435,8 @@ namespace PRINOTRA
 					FuelData[ii,jj] = stdfuels.StdFuelData[ii,jj];
 
 			for (int ii=stdfuels.StdFuelData.GetLength(0);ii< l;ii++)
-				for (int jj=0;jj< FuelData1.GetLength(1);jj++)
-					FuelData[ii,jj] = FuelData1[ii-stdfuels.StdFuelData.GetLength(0),jj];
+				for (int jj=0;jj< XmlFuelData.GetLength(1);jj++)
+					FuelData[ii,jj] = XmlFuelData[ii-stdfuels.StdFuelData.GetLength(0),jj];
 
 			for (int ii=0;ii< FuelData.GetLength(0);ii++)
 			{
@@ -470,7 +470,7 @@ namespace PRINOTRA
 				docFin.Load(theFileName);
 				XmlElement node = docFin.DocumentElement;
 				int i = node.ChildNodes.Count;
-				FinData1 = new string[i,7];
+				XmlFinData = new string[i,7];
 				int x=0;
 
 				//Goes through all the Fin nodes, 38/19, 50/25 etc.
@@ -479,11 +479,11 @@ namespace PRINOTRA
 					//goes through each node, FINNAME, FINHEIGHT, FINWIDTH etc.
 					foreach (XmlNode grandchild in childnode) 
 					{
-						FinData1[x,0] = grandchild.Value;
+						XmlFinData[x,0] = grandchild.Value;
 						XmlAttributeCollection atts = childnode.Attributes;
 
 						for (int y = 0;y < atts.Count;y++)
-							FinData1[x,y+1] = atts[y].Value;
+							XmlFinData[x,y+1] = atts[y].Value;
 					}
 					x++;
 				}
@@ -491,7 +491,7 @@ namespace PRINOTRA
 			catch (XmlException xmlEx) 
 			{
 				MessageBox.Show(xmlEx.Message,"Error loading FINDATA.Xml.",MessageBoxButtons.OK,MessageBoxIcon.Error);
-				FinData1 = new string[0,7];
+				XmlFinData = new string[0,7];
 			}
 
 			StdFuels stdfins = new StdFuels();
@@ -500,8 +500,8 @@ namespace PRINOTRA
 			for (int j=0;j<stdfins.StdFinData.GetLength(0);j++)
 				Console.WriteLine("i,StdFinData[i,0]="+j+"-"+stdfins.StdFinData[j,0]);
 
-			int l=FinData1.GetLength(0)+stdfins.StdFinData.GetLength(0);
-			Console.WriteLine("FinDataCombinedLength,FinData.GetLength(0),stdfins.StdFinData.GetLength(0)="+l+"-"+FinData1.GetLength(0)+"-"+stdfins.StdFinData.GetLength(0));
+			int l=XmlFinData.GetLength(0)+stdfins.StdFinData.GetLength(0);
+			Console.WriteLine("FinDataCombinedLength,FinData.GetLength(0),stdfins.StdFinData.GetLength(0)="+l+"-"+XmlFinData.GetLength(0)+"-"+stdfins.StdFinData.GetLength(0));
 
 			FinData = new string[l,19];
 			
@@ -511,8 +511,8 @@ namespace PRINOTRA
 					FinData[ii,jj] = stdfins.StdFinData[ii,jj];
 
 			for (int ii=stdfins.StdFinData.GetLength(0);ii< l;ii++)
-				for (int jj=0;jj< FinData1.GetLength(1);jj++)
-					FinData[ii,jj] = FinData1[ii-stdfins.StdFinData.GetLength(0),jj];
+				for (int jj=0;jj< XmlFinData.GetLength(1);jj++)
+					FinData[ii,jj] = XmlFinData[ii-stdfins.StdFinData.GetLength(0),jj];
 
 			for (int ii=0;ii< FinData.GetLength(0);ii++)
 			{
@@ -538,7 +538,7 @@ namespace PRINOTRA
 				docFin.Load(theFileName);
 				XmlElement node = docFin.DocumentElement;
 				int i = node.ChildNodes.Count;
-				GillData1 = new string[i,7];
+				XmlGillData = new string[i,7];
 				int x=0;
 
 				//Goes through all the Fin nodes, 38/19, 50/25 etc.
@@ -547,11 +547,11 @@ namespace PRINOTRA
 					//goes through each node, FINNAME, FINHEIGHT, FINWIDTH etc.
 					foreach (XmlNode grandchild in childnode) 
 					{
-						GillData1[x,0] = grandchild.Value;
+						XmlGillData[x,0] = grandchild.Value;
 						XmlAttributeCollection atts = childnode.Attributes;
 
 						for (int y = 0;y < atts.Count;y++)
-							GillData1[x,y+1] = atts[y].Value;
+							XmlGillData[x,y+1] = atts[y].Value;
 					}
 					x++;
 				}
@@ -559,7 +559,7 @@ namespace PRINOTRA
 			catch (XmlException xmlEx) 
 			{
 				MessageBox.Show(xmlEx.Message,"Error loading GILLDATA.Xml.",MessageBoxButtons.OK,MessageBoxIcon.Error);
-				GillData1 = new string[0,7];
+				XmlGillData = new string[0,7];
 			}
 
 			StdFuels stdgills = new StdFuels();
@@ -568,8 +568,8 @@ namespace PRINOTRA
 			for (int j=0;j<stdgills.StdGillData.GetLength(0);j++)
 				Console.WriteLine("i,StdGillData[i,0]="+j+"-"+stdgills.StdGillData[j,0]);
 
-			int l=GillData1.GetLength(0)+stdgills.StdGillData.GetLength(0);
-			Console.WriteLine("GillDataCombinedLength,GillData.GetLength(0),stdgills.StdGillData.GetLength(0)="+l+"-"+GillData1.GetLength(0)+"-"+stdgills.StdGillData.GetLength(0));
+			int l=XmlGillData.GetLength(0)+stdgills.StdGillData.GetLength(0);
+			Console.WriteLine("GillDataCombinedLength,GillData.GetLength(0),stdgills.StdGillData.GetLength(0)="+l+"-"+XmlGillData.GetLength(0)+"-"+stdgills.StdGillData.GetLength(0));
 
 			GillData = new string[l,19];
 			
@@ -579,8 +579,8 @@ namespace PRINOTRA
 					GillData[ii,jj] = stdgills.StdGillData[ii,jj];
 
 			for (int ii=stdgills.StdGillData.GetLength(0);ii< l;ii++)
-				for (int jj=0;jj< GillData1.GetLength(1);jj++)
-					GillData[ii,jj] = GillData1[ii-stdgills.StdGillData.GetLength(0),jj];
+				for (int jj=0;jj< XmlGillData.GetLength(1);jj++)
+					GillData[ii,jj] = XmlGillData[ii-stdgills.StdGillData.GetLength(0),jj];
 
 			for (int ii=0;ii< FinData.GetLength(0);ii++)
 			{
@@ -1967,24 +1967,24 @@ namespace PRINOTRA
 			double TSCo2=0.063200538;
 			double TSCo3=-0.0033502914;
 			
-			double temp2=(TSo+TSCo*s)/(1+TSCo2*s+TSCo3*s*s);
+			double SulphurDewPoint=(TSo+TSCo*s)/(1+TSCo2*s+TSCo3*s*s);
 
-			temp2=Math.Ceiling(temp2);
-			if(s>0 && s<2.25)	temp2=220;
-			if(s==0)			temp2=32;
+			SulphurDewPoint=Math.Ceiling(SulphurDewPoint);
+			if(s>0 && s<2.25)	SulphurDewPoint=220;
+			if(s==0)			SulphurDewPoint=32;
 			
-			double temp1=Double.Parse(TbWaterInletTemp.Text);
+			double WaterInletTemp=Double.Parse(TbWaterInletTemp.Text);
 			if (this.CbHeatRecovery.Text.ToUpper().Trim()== "ECONOMISER" || this.CbHeatRecovery.Text.ToUpper().Trim()== "BOTH")
 			if (this.FuelData[SelInd,1].Trim().ToUpper() != "GAS")
 				if (this.CbUnits.Text.ToUpper().Trim() =="FPS")
 				{
-					if (temp1 < temp2)
-						ErrorMsg = "* Sulphur Condensation may occur in Economiser.\n  Min Water inlet temp recommended is "+(temp2+1)+" DegF.\n  Do you want to proceed ?";
+					if (WaterInletTemp < SulphurDewPoint)
+						ErrorMsg = "* Sulphur Condensation may occur in Economiser.\n  Min Water inlet temp recommended is "+(SulphurDewPoint+1)+" DegF.\n  Do you want to proceed ?";
 				}
 				else
 				{
-					if (temp1 < (temp2-32)/1.8)
-						ErrorMsg = "* Sulphur Condensation may occur in Economiser.\n  Min Water inlet temp recommended is "+Math.Ceiling((temp2-32)/1.8)+" DegC.\n  Do you want to ignore and proceed ?";
+					if (WaterInletTemp < (SulphurDewPoint-32)/1.8)
+						ErrorMsg = "* Sulphur Condensation may occur in Economiser.\n  Min Water inlet temp recommended is "+Math.Ceiling((SulphurDewPoint-32)/1.8)+" DegC.\n  Do you want to ignore and proceed ?";
 				}
 		}
 		
