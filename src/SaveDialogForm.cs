@@ -11,11 +11,11 @@ ClientSize=new Size(250,170);
 StartPosition=FormStartPosition.CenterScreen;
 Icon = new Icon(Application.StartupPath+@"\icon1.ico");
 
-Label SaveFilewithext=new Label();
-SaveFilewithext.Location=new Point(20,20);
-SaveFilewithext.Size=new Size(100,20);
-SaveFilewithext.Text="Save File Name";
-Controls.Add(SaveFilewithext);
+Label LblFileName=new Label();
+LblFileName.Location=new Point(20,20);
+LblFileName.Size=new Size(100,20);
+LblFileName.Text="Save File Name";
+Controls.Add(LblFileName);
 
 
 TbFileName=new TextBox();
