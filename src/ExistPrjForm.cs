@@ -78,7 +78,7 @@ namespace PRINOTRA
 	
 		public void Initialize()
 		{
-			bool a = false;
+			bool looptest = false;
 			System.Console.WriteLine("************ Initialize*****************");
             Input = new InputData();
 			Input.Title = OutputData.Title;
@@ -203,8 +203,8 @@ namespace PRINOTRA
 			BB.ScreenHeight = OutputData.BBScreenHeight ;
 			BB.ScreenSt = OutputData.BBScreenSt     ;
 			BB.ScreenSl = OutputData.BBScreenSl     ;
-			BB.ScreenNoOfTubesPerRow = (int)OutputData.BBScreenNoOfTubesPerRow;
-			BB.ScreenNoOfRows = (int)OutputData.BBScreenNoOfRows;
+			BB.ScreenNoOfTubesPerRow = OutputData.BBScreenNoOfTubesPerRow;
+			BB.ScreenNoOfRows = OutputData.BBScreenNoOfRows;
 			BB.ScreenWidth = OutputData.BBScreenWidth;
 			BB.ScreenPitchType =OutputData.BBScreenPitchType;
 			BB.TubeOD = OutputData.BBTubeOD  ;
@@ -212,8 +212,8 @@ namespace PRINOTRA
 			BB.AverageTubeHeight = OutputData.BBAverageTubeHeight ;
 			BB.St = OutputData.BBSt     ;
 			BB.Sl = OutputData.BBSl    ;
-			BB.NoOfTubesPerRow = (int)OutputData.BBNoOfTubesPerRow;
-			BB.NoOfRowsNew = (int)OutputData.BBNoOfRowsNew       ;
+			BB.NoOfTubesPerRow = OutputData.BBNoOfTubesPerRow;
+			BB.NoOfRowsNew = OutputData.BBNoOfRowsNew       ;
 			BB.BoilerBankWidth = OutputData.BBBoilerBankWidth               ;
 			BB.BoilerBankDepth = OutputData.BBBoilerBankDepth ;
 			BB.PitchType =OutputData.BBPitchType;
@@ -234,9 +234,9 @@ namespace PRINOTRA
 				BB.SH.TotalTubeLengthPerSection=OutputData.SHTubeLength ;
 				BB.SH.St= OutputData.SHSt    ;
 				BB.SH.Sl=OutputData.SHSl   ;
-				BB.SH.NoOfTubesPerCrossSection = (int)OutputData.SHNoOfTubesPerCrossSection;
-				BB.SH.NoOfSectionsPerPass =(int)OutputData.SHNoOfSectionsPerPass;
-				BB.SH.NoOfPasses= (int)OutputData.SHNoOfPasses;
+				BB.SH.NoOfTubesPerCrossSection = OutputData.SHNoOfTubesPerCrossSection;
+				BB.SH.NoOfSectionsPerPass =OutputData.SHNoOfSectionsPerPass;
+				BB.SH.NoOfPasses= OutputData.SHNoOfPasses;
 				BB.SH.PitchType=OutputData.SHPitchType;
 			}
 			if(Input.HeatRecovery.ToUpper().Trim()=="ECONOMISER" 
@@ -250,8 +250,8 @@ namespace PRINOTRA
 					Econ.TubeLength          =OutputData.EconTubeLength;
 					Econ.NoOfTubesWide       =OutputData.EconNoOfTubesWide;
 					Econ.NoOfRowsDeep        =OutputData.EconNoOfRowsDeep;
-					Econ.NoOfWaterPassesCounter= (int)OutputData.EconNoOfWaterPassesCounter;
-					Econ.NoOfWaterPassesParallel=(int)OutputData.EconNoOfWaterPassesParallel;
+					Econ.NoOfWaterPassesCounter= OutputData.EconNoOfWaterPassesCounter;
+					Econ.NoOfWaterPassesParallel=OutputData.EconNoOfWaterPassesParallel;
 					Econ.DuctWidth=OutputData.EconDuctWidth;
 					Econ.DuctLength=OutputData.EconDuctLength;
 					Econ.PitchType=OutputData.EconPitchType;
@@ -281,16 +281,16 @@ namespace PRINOTRA
 				AH.St                     =OutputData.AHSt;
 				AH.Sl                     =OutputData.AHSl;
 				AH.TubeLength             =OutputData.AHTubeLength;
-				AH.NoOfTubesWide          =(int)OutputData.AHWide;
-				AH.NoOfTubesDeep          =(int)OutputData.AHDeep;
-				AH.ShellsidePasses        =(int)OutputData.AHShellsidePasses;
+				AH.NoOfTubesWide          =OutputData.AHWide;
+				AH.NoOfTubesDeep          =OutputData.AHDeep;
+				AH.ShellsidePasses        =OutputData.AHShellsidePasses;
 				AH.DuctWidth=OutputData.AHDuctWidth;
 				AH.DuctLength=OutputData.AHDuctLength;
 				AH.PitchType=OutputData.AHPitchType;
 			}
 
 
-			while(a==false)
+			while(looptest==false)
 			{
 				Comb.Run();
 				HL.Run();
@@ -310,7 +310,7 @@ namespace PRINOTRA
 				if( Math.Abs(Input.BET -Input.GasOutletTemp) > 10)
 					Input.BET = (Input.BET + Input.GasOutletTemp)/2;
 				else
-					a=true;
+					looptest=true;
 			}
 		}
 
