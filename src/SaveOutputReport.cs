@@ -16,7 +16,7 @@ namespace PRINOTRA
         string units3;
         #endregion
 
-        public SaveOutputReport(string InputFile, InputData Input, DataConversionOutput dco, Furnace Furn)
+        public SaveOutputReport(string ReportFileName, InputData Input, DataConversionOutput dco, Furnace Furn)
         {
             #region Data Initialisation
             Console.WriteLine("***************** Save op Report *******************");
@@ -26,7 +26,7 @@ namespace PRINOTRA
             #endregion
             try
             {
-                sw = new System.IO.StreamWriter(InputFile);
+                sw = new System.IO.StreamWriter(ReportFileName);
                 sw.WriteLine();
                 sw.WriteLine("\t\t **AlriMex - Water Tube Package Boiler**");
                 sw.WriteLine("\t\t\t Design Report");
