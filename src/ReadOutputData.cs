@@ -15,8 +15,7 @@ namespace PRINOTRA
 			OutputReader.XmlResolver = null;
 			while ( OutputReader.Read())
 			{
-				String s = OutputReader.Name;
-				switch (s) {
+				switch (OutputReader.Name) {
 					case "TITLE":
 						Title = OutputReader.ReadString();
 						Console.WriteLine("Title=" + Title);
