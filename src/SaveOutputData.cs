@@ -6,7 +6,7 @@ namespace PRINOTRA
 {
     public class SaveOutputData
     {
-        public SaveOutputData(string InputFile, InputData Input, Furnace Furn, BoilerBank BB, 
+        public SaveOutputData(string ProjectFileName, InputData Input, Furnace Furn, BoilerBank BB, 
             Economiser Econ, AirHeater AH)
         {
             System.Console.WriteLine("***************** Save op data *******************");
@@ -14,7 +14,7 @@ namespace PRINOTRA
 
             try
             {
-                Xtw = new XmlTextWriter(InputFile, null);
+                Xtw = new XmlTextWriter(ProjectFileName, null);
                 Xtw.Formatting = Formatting.Indented;
                 Xtw.WriteStartDocument();
 
