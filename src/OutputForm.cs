@@ -304,8 +304,8 @@ namespace PRINOTRA
 			ShowResults();
 
 			CheckLimitingValues Check = new CheckLimitingValues(this, Input, Furn, BB, Econ, AH);
-			if (Check.Errormsg1 != "")
-				MessageBox.Show(Check.Errormsg1, "Check the design", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			if (Check.ErrorMsg != "")
+				MessageBox.Show(Check.ErrorMsg, "Check the design", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 
 		public void BtRedesign_Click(object obj, EventArgs e)

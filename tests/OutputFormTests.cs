@@ -162,11 +162,11 @@ public class OutputFormTests
 	public void CheckLimitingValuesNamesWhatIsOutOfLimits()
 	{
 		OutputForm Out1 = Open("Oil", "MKS");
-		Assert.Equal("", new CheckLimitingValues(Out1, Out1.Input, Out1.Furn, Out1.BB, Out1.Econ, Out1.AH).Errormsg1);
+		Assert.Equal("", new CheckLimitingValues(Out1, Out1.Input, Out1.Furn, Out1.BB, Out1.Econ, Out1.AH).ErrorMsg);
 		Out1.Furn.VolumetricHeatReleaseRateActual = 900000;
 		Out1.BB.GasMassVelocityBB = 26000;
 		Out1.Econ.GasMassVelocityActual = 5000;
-		string Msg = new CheckLimitingValues(Out1, Out1.Input, Out1.Furn, Out1.BB, Out1.Econ, Out1.AH).Errormsg1;
+		string Msg = new CheckLimitingValues(Out1, Out1.Input, Out1.Furn, Out1.BB, Out1.Econ, Out1.AH).ErrorMsg;
 		Assert.Contains("Volumetric heat release rate is high", Msg);
 		Assert.Contains("Gas Mass Velocity in Boiler Bank is high", Msg);
 		Assert.Contains("Economiser Gas Mass Velocity is too low", Msg);
