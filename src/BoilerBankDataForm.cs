@@ -151,7 +151,7 @@ namespace PRINOTRA
         // Redesign Button Clicked
         private void BtRedesign_Clicked(object obj, EventArgs e)
         {
-            DataConversionRedesign drd = new DataConversionRedesign(Out1, this, BB, Input);
+            new DataConversionRedesign(Out1, this, BB, Input);
             Out1.Redesign();
             Close();
         }
@@ -457,7 +457,7 @@ namespace PRINOTRA
         }
         private static bool CheckForNumeric(char ch)
         {
-            int aicode = (int)ch;
+            int aicode = ch;
             if ((aicode < 48 || aicode > 57) && (aicode != 44 && aicode != 46 && aicode != 8)) return false;
             return true;
         }
