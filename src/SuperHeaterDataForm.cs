@@ -107,14 +107,14 @@ namespace PRINOTRA
 			AddSuperHeaterDetails();
 			AddPerformanceDetails();
 			
-			GetBBImage();
+			GetSHImage();
 			new GetToolTipsSH(this,Input);
 			
 		}//end of constructor
 		
 
 		
-		private void GetBBImage()
+		private void GetSHImage()
 		{
 		
 
@@ -124,7 +124,7 @@ namespace PRINOTRA
 		
 			SHImg = (System.Drawing.Image)(resourceManager.GetObject("SHImg"));
 
-		}//end of GetBBImage
+		}//end of GetSHImage
 
 		public void PaintSH(System.Object obj,PaintEventArgs pea)
 		{
