@@ -374,7 +374,7 @@ namespace PRINOTRA
 		private void BtRedesign_Clicked(System.Object obj,System.EventArgs e)
 		{
 			
-			DataConversionRedesign DataRedesign = new DataConversionRedesign(Out1,this,BB,Input);
+			new DataConversionRedesign(Out1,this,BB,Input);
 			
 			Out1.Redesign();
 			this.Close();
@@ -501,7 +501,7 @@ namespace PRINOTRA
 		}//end of AddVal
 		private static bool CheckForNumeric(char ch)
 		{
-			int i = (int)ch;
+			int i = ch;
 			if(i<48 || i>57)
 				switch(i)
 				{
