@@ -126,16 +126,16 @@ namespace PRINOTRA
             #endregion
             tubeid = TubeOD - 2 * TubeThk;
             TubeCrossSection = 0.7854 * Math.Pow(tubeid, 2);
-            double r0, r;
-            r0 = HL.SteamFlow / CrossSectionReqOutsideDia;
-            r = HL.SteamFlow / CrossSectionReqInsideDia;
+            double MaxSteamFlowArea, MinSteamFlowArea;
+            MaxSteamFlowArea = HL.SteamFlow / CrossSectionReqOutsideDia;
+            MinSteamFlowArea = HL.SteamFlow / CrossSectionReqInsideDia;
 
 
 
 
-            MinNoOfTubesPerCrossSection = (int)((r * 1000000) / (TubeCrossSection)) + 1;
-            MaxNoOfTubesPerCrossSection = (int)((r0 * 1000000) / (TubeCrossSection));
-            Console.WriteLine(HL.SteamFlow + "-" + CrossSectionReqOutsideDia + "-" + r0 + "-" + TubeCrossSection);
+            MinNoOfTubesPerCrossSection = (int)((MinSteamFlowArea * 1000000) / (TubeCrossSection)) + 1;
+            MaxNoOfTubesPerCrossSection = (int)((MaxSteamFlowArea * 1000000) / (TubeCrossSection));
+            Console.WriteLine(HL.SteamFlow + "-" + CrossSectionReqOutsideDia + "-" + MaxSteamFlowArea + "-" + TubeCrossSection);
             Console.WriteLine("minnooftubespercrosssection,maxnooftubespercrosssection=" + MinNoOfTubesPerCrossSection + "-" + MaxNoOfTubesPerCrossSection);
 
 
