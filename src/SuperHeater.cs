@@ -187,10 +187,10 @@ namespace PRINOTRA
         {
             
             Console.WriteLine("++++++++++++++ HTC SuperHeater +++++++++++++++++++");
-            double rege;
-            double prg;
-            double re, prge;
-            double st, sl;
+            double GasRe;
+            double SteamPr;
+            double SteamRe, GasPr;
+            double std, sld;
             Console.WriteLine(121);
             gas.Properties(FilmTemp);
 
@@ -198,33 +198,33 @@ namespace PRINOTRA
             Stm.Properties(Input.StmPressure, AvgStmTemp);
             Console.WriteLine("filmtemp.stm temp=" + AvgStmTemp);
 
-            prg = Stm.SpHeat * Stm.SuperDynViscosity / Stm.SuperConductivity;//Prandtl no of steam
+            SteamPr = Stm.SpHeat * Stm.SuperDynViscosity / Stm.SuperConductivity;//Prandtl no of steam
             Console.WriteLine("Stm.SpHeat,Stm.SuperDynViscosity,Stm.SuperConductivity="+Stm.SpHeat+"-"+Stm.SuperDynViscosity+"-"+Stm.SuperConductivity);
             double discountedfreearea = 0.7854 * Math.Pow((TubeOD - 2 * TubeThk), 2) * (NoOfSectionsPerPass * NoOfTubesPerCrossSection);
 
             SteamMassVelocity = HL.SteamFlow / discountedfreearea * 1000000;
-            re = SteamMassVelocity / 3600 *  (TubeOD - 2 * TubeThk) / 1000 / Stm.SuperDynViscosity;
-            double kg;
-            kg = Stm.SuperConductivity * 3600;
+            SteamRe = SteamMassVelocity / 3600 *  (TubeOD - 2 * TubeThk) / 1000 / Stm.SuperDynViscosity;
+            double SteamConductivity;
+            SteamConductivity = Stm.SuperConductivity * 3600;
 
-            Console.WriteLine("Pri,Rei,ki,dmu="+prg+"-"+re+"-"+kg+"-"+Stm.SuperDynViscosity);
-            prge = gas.SpHeat * gas.DynViscosity / gas.Conductivity * 3600;// Prandtl no of gas
+            Console.WriteLine("Pri,Rei,ki,dmu="+SteamPr+"-"+SteamRe+"-"+SteamConductivity+"-"+Stm.SuperDynViscosity);
+            GasPr = gas.SpHeat * gas.DynViscosity / gas.Conductivity * 3600;// Prandtl no of gas
 
-            rege = GasMassVelocityActual / 3600 * (TubeOD / 1000) / gas.DynViscosity;
-            Console.WriteLine("Reo,GasMassVelocityActual,TubeOD,gas.DynViscosity=" + rege + "-" + GasMassVelocityActual + "-"+TubeOD+"-"+gas.DynViscosity);
+            GasRe = GasMassVelocityActual / 3600 * (TubeOD / 1000) / gas.DynViscosity;
+            Console.WriteLine("Reo,GasMassVelocityActual,TubeOD,gas.DynViscosity=" + GasRe + "-" + GasMassVelocityActual + "-"+TubeOD+"-"+gas.DynViscosity);
             Console.WriteLine("gas.SpHeat,gas.DynViscosity,gas.Conductivity="+gas.SpHeat+"-"+gas.DynViscosity+"-"+gas.Conductivity);
 
-            Console.WriteLine("re,pr,cp,dmu,k,rho" + rege + "-" + prge + "-" + gas.SpHeat + "-" + gas.DynViscosity + "-" + gas.Conductivity + "-" + FreeGasArea + "-" + gas.Density);
+            Console.WriteLine("re,pr,cp,dmu,k,rho" + GasRe + "-" + GasPr + "-" + gas.SpHeat + "-" + gas.DynViscosity + "-" + gas.Conductivity + "-" + FreeGasArea + "-" + gas.Density);
 
-            st = St / TubeOD;
-            sl = Sl / TubeOD;
+            std = St / TubeOD;
+            sld = Sl / TubeOD;
 
-            Console.WriteLine("std,sld=" + st + "-" + sl);
-            HT.HTC(TubeOD, TubeThk, st, sl, kg, re, prg, InsideFouling, gas.Conductivity, rege, prge,
+            Console.WriteLine("std,sld=" + std + "-" + sld);
+            HT.HTC(TubeOD, TubeThk, std, sld, SteamConductivity, SteamRe, SteamPr, InsideFouling, gas.Conductivity, GasRe, GasPr,
            OutsideFouling, TubeConductivity, Comb.CO2ByVol / 100, Comb.H2OByVol / 100, AvgGasTemp, AvgStmTemp,
            GasMassVelocityActual, gas.Density, Stm.SuperDensity, SteamMassVelocity, PitchType, "SUPERHEATER");
 
-            Console.WriteLine(TubeOD + "-" + TubeThk + "-" + st + "-" + sl + "-" + kg + "-" + re + "-" + prg + "-" + InsideFouling + "-" + gas.Conductivity + "-" + rege + "-" + prge + "-"
+            Console.WriteLine(TubeOD + "-" + TubeThk + "-" + std + "-" + sld + "-" + SteamConductivity + "-" + SteamRe + "-" + SteamPr + "-" + InsideFouling + "-" + gas.Conductivity + "-" + GasRe + "-" + GasPr + "-"
                       + OutsideFouling + "-" + TubeConductivity + "-" + Comb.CO2ByVol / 100 + "-" + Comb.H2OByVol / 100 + "-" + AvgGasTemp + "-" + AvgStmTemp + "-"
                       + PitchType);
 
