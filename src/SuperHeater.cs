@@ -236,12 +236,12 @@ namespace PRINOTRA
         public void HSACalculated()
         {
             gas.Properties(AvgGasTemp);
-            double a = GasInletTemp - StmOutletTemp;
-            double b = AssumedGasOutletTemp - StmInletTemp;
+            double dtHot = GasInletTemp - StmOutletTemp;
+            double dtCold = AssumedGasOutletTemp - StmInletTemp;
 
-            if (a == b)
-                a = 1.0001 * b;
-            double LMTD = ((a) - (b)) / Math.Log((a) / (b));  
+            if (dtHot == dtCold)
+                dtHot = 1.0001 * dtCold;
+            double LMTD = ((dtHot) - (dtCold)) / Math.Log((dtHot) / (dtCold));  
             heatingsurfacearea = HeatLoadConvection / (HT.Uo * LMTD);
 
             noofpasses = (int)(heatingsurfacearea / HSAPerPass) + 1;
