@@ -272,7 +272,7 @@ namespace PRINOTRA
 
             if (NoOfTubesPerCrossSectionPossible < MinNoOfTubesPerCrossSection)
             {
-                NoOfSectionsPerPass = (int)Math.Ceiling((double)(MinNoOfTubesPerCrossSection / NoOfTubesPerCrossSectionPossible));
+                NoOfSectionsPerPass = (int)Math.Ceiling(MinNoOfTubesPerCrossSection / NoOfTubesPerCrossSectionPossible);
                 NoOfTubesPerCrossSection = NoOfTubesPerCrossSectionPossible;
             }
             else if (NoOfTubesPerCrossSectionPossible >= MinNoOfTubesPerCrossSection && NoOfTubesPerCrossSectionPossible <= MaxNoOfTubesPerCrossSection)
