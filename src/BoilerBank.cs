@@ -170,14 +170,14 @@ namespace PRINOTRA
             re = (gma / (3600) * (ScreenTubeOD / 1000) / gas.DynViscosity);
 
 
-            double pqst, pqsl;
+            double std, sld;
             Console.WriteLine("re,pr,cp,dmu,k,rho" + re + "-" + pr + "-" + gas.SpHeat + "-" + gas.DynViscosity + "-" + gas.Conductivity + "-" + FreeGasArea + "-" + gas.Density);
-            pqst = ScreenSt / ScreenTubeOD;
-            pqsl = ScreenSl / ScreenTubeOD;
-            Console.WriteLine("std,sld=" + pqst + "-" + pqsl);
+            std = ScreenSt / ScreenTubeOD;
+            sld = ScreenSl / ScreenTubeOD;
+            Console.WriteLine("std,sld=" + std + "-" + sld);
 
-            HT.HTC(ScreenTubeOD, ScreenTubeThk, pqst, pqsl, sd1, sd2, fph, InsideFouling, gas.Conductivity, re, pr, OutsideFouling, TubeConductivity, Comb.CO2ByVol / 100, Comb.H2OByVol / 100, Furn.FurnaceExitGasTemp, HL.SatTemp, gma, gas.Density, 800.0, 2000.0, ScreenPitchType, "BOILERBANK");
-            Console.WriteLine(ScreenTubeOD + "-" + ScreenTubeThk + "-" + pqst + "-" + pqsl + "-" + sd1 + "-" + sd2 + "-" + fph + "-" + InsideFouling + "-" + gas.Conductivity + "-" + re + "-" + pr + "-" + OutsideFouling + "-" + TubeConductivity + "-" + Comb.CO2ByVol / 100 + "-" + Comb.H2OByVol / 100 + "-" + AvgGasTemp + "-" + HL.SatTemp + "-" + ScreenPitchType + "-BOILERBANK");
+            HT.HTC(ScreenTubeOD, ScreenTubeThk, std, sld, sd1, sd2, fph, InsideFouling, gas.Conductivity, re, pr, OutsideFouling, TubeConductivity, Comb.CO2ByVol / 100, Comb.H2OByVol / 100, Furn.FurnaceExitGasTemp, HL.SatTemp, gma, gas.Density, 800.0, 2000.0, ScreenPitchType, "BOILERBANK");
+            Console.WriteLine(ScreenTubeOD + "-" + ScreenTubeThk + "-" + std + "-" + sld + "-" + sd1 + "-" + sd2 + "-" + fph + "-" + InsideFouling + "-" + gas.Conductivity + "-" + re + "-" + pr + "-" + OutsideFouling + "-" + TubeConductivity + "-" + Comb.CO2ByVol / 100 + "-" + Comb.H2OByVol / 100 + "-" + AvgGasTemp + "-" + HL.SatTemp + "-" + ScreenPitchType + "-BOILERBANK");
 
 
             gas.Properties(AvgGasTemp);
@@ -198,14 +198,14 @@ namespace PRINOTRA
             pr = gas.SpHeat * gas.DynViscosity / gas.Conductivity * 3600.0;
             gma = (HL.GasFlow / (FreeGasArea / (1000 * 1000)));
             re = (gma / (3600) * (TubeOD / 1000) / gas.DynViscosity);
-            double pqst, pqsl;
+            double std, sld;
             Console.WriteLine("re,pr,cp,dmu,k,rho" + re + "-" + pr + "-" + gas.SpHeat + "-" + gas.DynViscosity + "-" + gas.Conductivity + "-" + FreeGasArea + "-" + gas.Density);
-            pqst = St / TubeOD;
-            pqsl = Sl / TubeOD;
-            Console.WriteLine("std,sld=" + pqst + "-" + pqsl);
+            std = St / TubeOD;
+            sld = Sl / TubeOD;
+            Console.WriteLine("std,sld=" + std + "-" + sld);
 
-            HT.HTC(TubeOD, TubeThk, pqst, pqsl, sd1, sd2, fph, InsideFouling, gas.Conductivity, re, pr, OutsideFouling, TubeConductivity, Comb.CO2ByVol / 100, Comb.H2OByVol / 100, AvgGasTemp, HL.SatTemp, gma, gas.Density, 800.0, 2000.0, PitchType, "BOILERBANK");
-            Console.WriteLine(TubeOD + "-" + TubeThk + "-" + pqst + "-" + pqsl + "-" + sd1 + "-" + sd2 + "-" + fph + "-" + InsideFouling + "-" + gas.Conductivity + "-" + re + "-" + pr + "-" + OutsideFouling + "-" + TubeConductivity + "-" + Comb.CO2ByVol / 100 + "-" + Comb.H2OByVol / 100 + "-" + AvgGasTemp + "-" + HL.SatTemp + "-" + PitchType + "-BOILERBANK");
+            HT.HTC(TubeOD, TubeThk, std, sld, sd1, sd2, fph, InsideFouling, gas.Conductivity, re, pr, OutsideFouling, TubeConductivity, Comb.CO2ByVol / 100, Comb.H2OByVol / 100, AvgGasTemp, HL.SatTemp, gma, gas.Density, 800.0, 2000.0, PitchType, "BOILERBANK");
+            Console.WriteLine(TubeOD + "-" + TubeThk + "-" + std + "-" + sld + "-" + sd1 + "-" + sd2 + "-" + fph + "-" + InsideFouling + "-" + gas.Conductivity + "-" + re + "-" + pr + "-" + OutsideFouling + "-" + TubeConductivity + "-" + Comb.CO2ByVol / 100 + "-" + Comb.H2OByVol / 100 + "-" + AvgGasTemp + "-" + HL.SatTemp + "-" + PitchType + "-BOILERBANK");
             Console.WriteLine("GasMassVelocity,gas.Density=" + gma + "-" + gas.Density);
 
 
