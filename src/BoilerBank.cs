@@ -160,7 +160,7 @@ namespace PRINOTRA
         public void HTCScreen()
         {
             double re, pr, gma;
-            double sd1 = 0, sd2 = 0, fph = 0;
+            double ki = 0, Rei = 0, Pri = 0;
 
             gas.Properties((Furn.FurnaceExitGasTemp + HL.SatTemp) / 2.0);
             pr = gas.SpHeat * gas.DynViscosity / gas.Conductivity * 3600.0;
@@ -176,8 +176,8 @@ namespace PRINOTRA
             sld = ScreenSl / ScreenTubeOD;
             Console.WriteLine("std,sld=" + std + "-" + sld);
 
-            HT.HTC(ScreenTubeOD, ScreenTubeThk, std, sld, sd1, sd2, fph, InsideFouling, gas.Conductivity, re, pr, OutsideFouling, TubeConductivity, Comb.CO2ByVol / 100, Comb.H2OByVol / 100, Furn.FurnaceExitGasTemp, HL.SatTemp, gma, gas.Density, 800.0, 2000.0, ScreenPitchType, "BOILERBANK");
-            Console.WriteLine(ScreenTubeOD + "-" + ScreenTubeThk + "-" + std + "-" + sld + "-" + sd1 + "-" + sd2 + "-" + fph + "-" + InsideFouling + "-" + gas.Conductivity + "-" + re + "-" + pr + "-" + OutsideFouling + "-" + TubeConductivity + "-" + Comb.CO2ByVol / 100 + "-" + Comb.H2OByVol / 100 + "-" + AvgGasTemp + "-" + HL.SatTemp + "-" + ScreenPitchType + "-BOILERBANK");
+            HT.HTC(ScreenTubeOD, ScreenTubeThk, std, sld, ki, Rei, Pri, InsideFouling, gas.Conductivity, re, pr, OutsideFouling, TubeConductivity, Comb.CO2ByVol / 100, Comb.H2OByVol / 100, Furn.FurnaceExitGasTemp, HL.SatTemp, gma, gas.Density, 800.0, 2000.0, ScreenPitchType, "BOILERBANK");
+            Console.WriteLine(ScreenTubeOD + "-" + ScreenTubeThk + "-" + std + "-" + sld + "-" + ki + "-" + Rei + "-" + Pri + "-" + InsideFouling + "-" + gas.Conductivity + "-" + re + "-" + pr + "-" + OutsideFouling + "-" + TubeConductivity + "-" + Comb.CO2ByVol / 100 + "-" + Comb.H2OByVol / 100 + "-" + AvgGasTemp + "-" + HL.SatTemp + "-" + ScreenPitchType + "-BOILERBANK");
 
 
             gas.Properties(AvgGasTemp);
@@ -193,7 +193,7 @@ namespace PRINOTRA
         public void HTC()
         {
             double re, pr, gma;
-            double sd1 = 0, sd2 = 0, fph = 0;
+            double ki = 0, Rei = 0, Pri = 0;
             gas.Properties(FilmTemp);
             pr = gas.SpHeat * gas.DynViscosity / gas.Conductivity * 3600.0;
             gma = (HL.GasFlow / (FreeGasArea / (1000 * 1000)));
@@ -204,8 +204,8 @@ namespace PRINOTRA
             sld = Sl / TubeOD;
             Console.WriteLine("std,sld=" + std + "-" + sld);
 
-            HT.HTC(TubeOD, TubeThk, std, sld, sd1, sd2, fph, InsideFouling, gas.Conductivity, re, pr, OutsideFouling, TubeConductivity, Comb.CO2ByVol / 100, Comb.H2OByVol / 100, AvgGasTemp, HL.SatTemp, gma, gas.Density, 800.0, 2000.0, PitchType, "BOILERBANK");
-            Console.WriteLine(TubeOD + "-" + TubeThk + "-" + std + "-" + sld + "-" + sd1 + "-" + sd2 + "-" + fph + "-" + InsideFouling + "-" + gas.Conductivity + "-" + re + "-" + pr + "-" + OutsideFouling + "-" + TubeConductivity + "-" + Comb.CO2ByVol / 100 + "-" + Comb.H2OByVol / 100 + "-" + AvgGasTemp + "-" + HL.SatTemp + "-" + PitchType + "-BOILERBANK");
+            HT.HTC(TubeOD, TubeThk, std, sld, ki, Rei, Pri, InsideFouling, gas.Conductivity, re, pr, OutsideFouling, TubeConductivity, Comb.CO2ByVol / 100, Comb.H2OByVol / 100, AvgGasTemp, HL.SatTemp, gma, gas.Density, 800.0, 2000.0, PitchType, "BOILERBANK");
+            Console.WriteLine(TubeOD + "-" + TubeThk + "-" + std + "-" + sld + "-" + ki + "-" + Rei + "-" + Pri + "-" + InsideFouling + "-" + gas.Conductivity + "-" + re + "-" + pr + "-" + OutsideFouling + "-" + TubeConductivity + "-" + Comb.CO2ByVol / 100 + "-" + Comb.H2OByVol / 100 + "-" + AvgGasTemp + "-" + HL.SatTemp + "-" + PitchType + "-BOILERBANK");
             Console.WriteLine("GasMassVelocity,gas.Density=" + gma + "-" + gas.Density);
 
 
