@@ -392,15 +392,14 @@ namespace PRINOTRA
 
         public double SurfaceFactor(double x)
         {
-            double p1, p2, p3, p4, f1;
+            double p1, p2, p3, p4;
 
             p1 = 0.1288615;
             p2 = 0.18295228;
             p3 = 1.1620911;
             p4 = -1.8422426;
 
-            f1 = (p1 * p2 + p3 * Math.Pow(x, p4)) / (p2 + Math.Pow(x, p4));
-            return f1;
+            return (p1 * p2 + p3 * Math.Pow(x, p4)) / (p2 + Math.Pow(x, p4));
         }
 
         public double BoilerBankWallTubeOD
