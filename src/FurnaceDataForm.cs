@@ -506,7 +506,7 @@ namespace PRINOTRA
 
 		private static bool CheckForNumeric(char ch)
 		{
-			int chrcode = (int)ch;
+			int chrcode = ch;
 			if(chrcode >= 48 && chrcode <= 57 || chrcode == 44 || chrcode == 46 || chrcode == 8)
 				return true;
 			else

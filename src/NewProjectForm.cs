@@ -782,7 +782,7 @@ namespace PRINOTRA
 		/// <returns>true if the character is allowed</returns>
 		private static bool CheckForNumeric(char ch)
 		{
-			int i = (int) ch;
+			int i = ch;
 			if (i < 48 || i > 57)
 			{
 				switch(i)
